@@ -1,0 +1,376 @@
+#region Using Directives
+
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Drawing;
+using Framework;
+using ShortcutOrganiser.Layer.Common;
+using ShortcutOrganiser.Layer.Business.BusinessManagers;
+using ShortcutOrganiser.Layer.Business.BusinessObjects;
+
+#endregion Using Directives
+
+#region TrayHostForm Declaration
+
+/// <summary>
+/// Hidden form that hosts the tray icon and its menu.
+/// </summary>
+public sealed partial class TrayHostForm : BaseForm2
+{
+    #region Form Events
+
+    /// <summary>
+    /// Handled On Form Load
+    /// </summary>
+    /// <param name="sender">Source Of event.</param>
+    /// <param name="e">It contains the event data.</param>
+    private void NotificationForm_Load(object sender, EventArgs e)
+    {
+        try
+        {
+            ErrorReporter.LogWriter("Entering NotificationForm_Load");
+            ErrorReporter.LogWriter("Exiting NotificationForm_Load");
+            SetupForm();
+        }
+        catch (Exception ex)
+        {
+            ErrorReporter.LogWriter(ex);
+        }
+    }// End Form Load Event.
+
+    /// <summary>
+    /// Handled On Form Closing.
+    /// </summary>
+    /// <param name="sender">Source Of event.</param>
+    /// <param name="e">It contains the event data.</param>
+    private void NotificationForm_FormClosed(object sender, FormClosedEventArgs e)
+    {
+        try
+        {
+            ErrorReporter.LogWriter("Entering NotificationForm_FormClosed");
+        }
+        catch (Exception ex)
+        {
+            ErrorReporter.LogWriter(ex);
+        }
+    }// End form close event.
+
+    /// <summary>
+    /// Handle Groups events.
+    /// </summary>
+    /// <param name="sender">The object that is passing the event.</param>
+    /// <param name="e">The event parameters.</param>
+    private void GroupAction(Object sender, GroupEventArgs e)
+    {
+        try
+        {
+            if(e.Action == BaseEventArgs.ActionType.New)
+            {
+                /// Add group.
+                ErrorReporter.LogWriter("GroupAction : New");
+                GroupEntity groupEntity = (GroupEntity)e.Entity;
+
+                if (groupEntity != null)
+                {
+                    contextMenuStrip.AddGroup(groupEntity);
+                }
+            }
+            else if (e.Action == BaseEventArgs.ActionType.Update)
+            {
+                /// Update group.
+                ErrorReporter.LogWriter("GroupAction : Update");
+                GroupEntity groupEntity = (GroupEntity)e.Entity;
+
+                if (groupEntity != null)
+                {
+                    contextMenuStrip.EditGroup(groupEntity);
+                }
+            }
+            else if (e.Action == BaseEventArgs.ActionType.Remove)
+            {
+                /// Remove group.
+                ErrorReporter.LogWriter("GroupAction : Remove");
+
+                contextMenuStrip.RemoveGroup(e.ID);
+            }
+        }
+        catch (Exception ex)
+        {
+            ErrorReporter.LogWriter(ex);
+        }
+    }// End method GroupAction.
+
+    /// <summary>
+    /// Handle shortcut events.
+    /// </summary>
+    /// <param name="sender">The object that is passing the event.</param>
+    /// <param name="e">The event parameters.</param>
+    private void ShortcutAction(Object sender, ShortcutEventArgs e)
+    {
+        try
+        {
+            if (e.Action == BaseEventArgs.ActionType.New)
+            {
+                /// Add shortcut.
+                ErrorReporter.LogWriter("ShortcutAction : New");
+                ShortcutEntity shortcutEntity = (ShortcutEntity)e.Entity;
+
+                if (shortcutEntity != null)
+                {
+                    contextMenuStrip.AddShortcut(shortcutEntity);
+                }
+
+            }
+            else if (e.Action == BaseEventArgs.ActionType.Update)
+            {
+                /// Update shortcut.
+                ErrorReporter.LogWriter("ShortcutAction : Update");
+                ShortcutEntity shortcutEntity = (ShortcutEntity)e.Entity;
+
+                if (shortcutEntity != null)
+                {
+                    contextMenuStrip.EditShortcut(e.GroupID, shortcutEntity);
+                }
+            }
+            else if (e.Action == BaseEventArgs.ActionType.Remove)
+            {
+                /// Remove shortcut.
+                ErrorReporter.LogWriter("ShortcutAction : Remove");
+
+                contextMenuStrip.RemoveShortcut(e.GroupID, e.ID);
+            }
+        }
+        catch (Exception ex)
+        {
+            ErrorReporter.LogWriter(ex);
+        }
+    }// End method ShortcutAction.
+
+    /// <summary>
+    /// Handle synchronize events.
+    /// </summary>
+    /// <param name="sender">The object that is passing the event.</param>
+    /// <param name="e">The event parameters.</param>
+    private void SynchronizeAction(Object sender, CompletionEventArgs e)
+    {
+        try
+        {
+            ErrorReporter.LogWriter("SynchronizeAction : Synchronize Done.");
+
+            List<GroupEntity> groupList = e.GetGroupList();
+            if (groupList.Count > 0)
+            {
+                contextMenuStrip.AddGroup(groupList);
+            }
+        }
+        catch (Exception ex)
+        {
+            ErrorReporter.LogWriter(ex);
+        }
+    }// End method SynchronizeAction.
+
+    #endregion Form Events
+
+    #region Methods
+
+    /// <summary>
+    /// Set up the menu and load the groups.
+    /// </summary>
+    private void SetupForm()
+    {
+        Initialize();
+        InitInformation();
+    }// End method SetupForm
+
+    /// <summary>
+    /// Initialize.
+    /// </summary>
+    private void Initialize()
+    {
+        // set window title name.
+        this.Text = AppInfo.DefaultTitle();
+        this.Visible = false;
+
+        contextMenuStrip = new TrayContextMenu();
+        contextMenuStrip.ImageList = IconCache.GetImageList();
+        contextMenuStrip.ImageScalingSize = new Size(17, 15);
+
+        // initialize.
+        notifyIcon.Text = AppInfo.DefaultTitle();
+        notifyIcon.ContextMenuStrip = contextMenuStrip;
+        contextMenuStrip.GetAboutInformationMenuItem().Click += AboutInformationMenuItem_Click;
+        contextMenuStrip.GetExitMenuItem().Click += ExitMenuItem_Click;
+
+        // attach event
+        GroupManager.Instance.Action += GroupAction;
+        ShortcutManager.Instance.Action += ShortcutAction;
+
+        ImportForm.AddCompletedHandler(new ImportForm.CompletedHandler(SynchronizeAction));
+
+    }// End method Initialize
+
+    /// <summary>
+    /// Initialize group information.
+    /// </summary>
+    private void InitInformation()
+    {
+        // Retrieve all groups in the database and build dropdown group menu.
+        LoadGroup();
+
+    }// End method InitInformation
+
+    /// <summary>
+    /// Retrieve all groups in the database and build dropdown group menu.
+    /// </summary>
+    private void LoadGroup()
+    {
+        // clear all menu to be reloaded.
+        contextMenuStrip.Items.Clear();
+        contextMenuStrip.ClearList();
+
+        // get group infomration.
+        List<GroupEntity> groupList = GroupManager.Instance.GetGroupListByUserID(SessionContext.Instance().GetUserID());
+
+        if (groupList.Count > 0)
+        {
+            // reload group to menu.
+            contextMenuStrip.AddGroup(groupList);
+        }
+
+    }// End method LoadGroup
+
+    /// <summary>
+    /// Handles the Click event.
+    /// </summary>
+    /// <param name="sender">The object that is passing the event.</param>
+    /// <param name="e">The event parameters.</param>
+    void ExitMenuItem_Click(object sender, EventArgs e)
+    {
+        try
+        {
+            CloseApplication();
+        }
+        catch (Exception ex)
+        {
+            ErrorReporter.LogWriter(ex);
+        }
+    }// End ExitMenuItem_Click
+
+    /// <summary>
+    /// Handles the Click event.
+    /// </summary>
+    /// <param name="sender">The object that is passing the event.</param>
+    /// <param name="e">The event parameters.</param>
+    void AboutInformationMenuItem_Click(object sender, EventArgs e)
+    {
+        try
+        {
+            ErrorReporter.LogWriter("Entering AboutInformationMenuItem_Click");
+            ShowAboutForm();
+        }
+        catch (Exception ex)
+        {
+            ErrorReporter.LogWriter(ex);
+        }
+    }// End AboutInformationMenuItem_Click
+
+    /// <summary>
+    /// Close application.
+    /// </summary>
+    private void CloseApplication()
+    {
+        CloseForm();
+    }// End CloseApplication.
+
+    /// <summary>
+    /// Show About form.
+    /// </summary>
+    private void ShowAboutForm()
+    {
+        if (aboutForm == null)
+        {
+            aboutForm = new MainForm();
+            aboutForm.ShowDialog();
+            aboutForm = null;
+        }
+        else
+        {
+            if (aboutForm.WindowState == FormWindowState.Minimized)
+            {
+                aboutForm.WindowState = FormWindowState.Normal;
+            }
+            aboutForm.Focus();
+        }
+    }// End method ShowAboutForm.
+
+    #endregion Methods
+    #region Context Menu
+    /// <summary>
+    /// Special groups and shoratcuts menu.
+    /// </summary>
+    public sealed partial class TrayContextMenu : ContextMenuStrip
+    {
+        #region Fields
+        private ToolStripMenuItem exitMenuItem;
+        private ToolStripMenuItem aboutMenuItem;
+        #endregion Fields
+
+        #region Ctor
+
+        /// <summary>
+        /// Initialization.
+        /// </summary>
+        public TrayContextMenu()
+        {
+            // about.
+            aboutMenuItem = new ToolStripMenuItem(StringResolver.ResolveString(-1527220639));
+            string exitText = "Ex&it";
+
+            ProductDetails productDetails = LicenseHost.GetVersioningService().GetCurrentDetails();
+            if (productDetails.AppState == ProductDetails.State.BetaMemberOnly)
+            {
+                exitText += StringResolver.ResolveString(-1527220667);
+            }
+            exitMenuItem = new ToolStripMenuItem(exitText);
+            exitMenuItem.Image = ImageResources.GetExitImageList();
+
+        }// End Ctor
+        #endregion Ctor
+    }// End class TrayContextMenu.
+
+    /// <summary>
+    /// Group Menu Item.
+    /// </summary>
+    public sealed class GroupMenuItem : ToolStripMenuItem
+    {
+        #region Ctor
+        /// <summary>
+        /// Initialization.
+        /// </summary>
+        public GroupMenuItem(string text)
+            : base(text)
+        {
+        }// End Ctor.
+        #endregion Ctor
+    }// End class GroupMenuItem.
+
+    /// <summary>
+    /// Shortcut sub-menu item.
+    /// </summary>
+    public sealed class ShortcutMenuItem : ToolStripMenuItem
+    {
+        #region Ctor
+        /// <summary>
+        /// Initialization.
+        /// </summary>
+        public ShortcutMenuItem(string text)
+            : base(text)
+        {
+        }// End Ctor.
+        #endregion Ctor
+    }// End class ShortcutMenuItem.
+    #endregion Context Menu
+}// End TrayHostForm.
+
+#endregion TrayHostForm Declaration
