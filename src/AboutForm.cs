@@ -28,7 +28,7 @@ internal sealed class AboutForm : TooltipForm
         }
         catch (Exception ex)
         {
-            ErrorReporter.Report(ex);
+            ErrorReporter.Trace(ex);
         }
     }
 
@@ -42,7 +42,7 @@ internal sealed class AboutForm : TooltipForm
         }
         catch (Exception ex)
         {
-            ErrorReporter.Report(ex);
+            ErrorReporter.Trace(ex);
         }
     }
 

@@ -96,12 +96,12 @@ public sealed class ImportForm : TooltipForm
         {
             try
             {
-                ErrorReporter.Log("Form Loaded");
+                ErrorReporter.Trace("Form Loaded");
                 this.OnLoadForm();
             }
             catch (Exception ex)
             {
-                ErrorReporter.Log(ex);
+                ErrorReporter.Trace(ex);
             }
         }
         private void OpenShortcutSetDialog_FormClosing(object sender, FormClosingEventArgs e)
@@ -112,18 +112,18 @@ public sealed class ImportForm : TooltipForm
             }
             catch (Exception ex)
             {
-                ErrorReporter.Log(ex);
+                ErrorReporter.Trace(ex);
             }
         }
         private void OpenShortcutSetDialog_FormClosed(object sender, FormClosedEventArgs e)
         {
             try
             {
-                ErrorReporter.Log("Form Closed");
+                ErrorReporter.Trace("Form Closed");
             }
             catch (Exception ex)
             {
-                ErrorReporter.Log(ex);
+                ErrorReporter.Trace(ex);
             }
         }
 
@@ -131,24 +131,24 @@ public sealed class ImportForm : TooltipForm
         {
             try
             {
-                ErrorReporter.Log("Button Clicked (fileLocationButton)");
+                ErrorReporter.Trace("Button Clicked (fileLocationButton)");
                 this.OnFileBrowseButtonClick();
             }
             catch (Exception ex)
             {
-                ErrorReporter.Log(ex);
+                ErrorReporter.Trace(ex);
             }
         }
         private void importButton_Click(object sender, EventArgs e)
         {
             try
             {
-                ErrorReporter.Log("Button Clicked (importButton)");
+                ErrorReporter.Trace("Button Clicked (importButton)");
                 this.OnImportButtonClick();
             }
             catch (Exception ex)
             {
-                ErrorReporter.Log(ex);
+                ErrorReporter.Trace(ex);
             }
         }
         private void cancelButton_Click(object sender, EventArgs e)
@@ -159,7 +159,7 @@ public sealed class ImportForm : TooltipForm
             }
             catch (Exception ex)
             {
-                ErrorReporter.Log(ex);
+                ErrorReporter.Trace(ex);
             }
         }
 
@@ -172,7 +172,7 @@ public sealed class ImportForm : TooltipForm
             }
             catch (Exception ex)
             {
-                ErrorReporter.Log(ex);
+                ErrorReporter.Trace(ex);
             }
         }
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -183,7 +183,7 @@ public sealed class ImportForm : TooltipForm
             }
             catch (Exception ex)
             {
-                ErrorReporter.Log(ex);
+                ErrorReporter.Trace(ex);
             }
         }
         private void backgroundWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -194,7 +194,7 @@ public sealed class ImportForm : TooltipForm
             }
             catch (Exception ex)
             {
-                ErrorReporter.Log(ex);
+                ErrorReporter.Trace(ex);
             }
         }
     #endregion
@@ -242,7 +242,7 @@ public sealed class ImportForm : TooltipForm
                 //
                 string message2Display;
                 // Demo mode blocks the import before the file is checked.
-                if (LicenseHost.Instance.GetCurrentDetails().AppState == LicenseHost.RAppState.kDemoMode)
+                if (LicenseHost.GetInstance().GetCurrentDetails().AppState == ApplicationState.kDemoMode)
                 {
                     message2Display = string.Format(Common.kIMPORT_SETTINGS_NOT_ALLOWED_IN_DEMO, Common.kIMPORT_SETTINGS_FILE_EXTENSION);
                     MessageBox.Show(message2Display, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -620,7 +620,7 @@ public sealed class ImportForm : TooltipForm
             //
             // fileLocationButton
             //
-            this.fileLocationButton.Image = ImageResources.OpenFolder;
+            this.fileLocationButton.Image = ImageResources.GetFolderImage();
             this.fileLocationButton.Location = new System.Drawing.Point(392, 53);
             this.fileLocationButton.Name = "fileLocationButton";
             this.fileLocationButton.Size = new System.Drawing.Size(35, 25);

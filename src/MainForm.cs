@@ -19,7 +19,7 @@ using ShortcutOrganiser.Layer.Business;
 /// <summary>
 /// Incapsulate the application main form.
 /// </summary>
-public sealed class MainForm : BaseForm2
+public sealed class MainForm : BaseForm
 {
     #region Private Fields
 
@@ -680,7 +680,7 @@ public sealed class MainForm : BaseForm2
         this.listViewShortcut.Items.Clear();
 
         // Load the group list.
-        List<GroupEntity> groupList = GroupManager.Instance.GetGroupListByUserID(SessionContext.GetInstance().GetUserID());
+        List<GroupEntity> groupList = GroupManager.Instance.GetGroupListByUserID(SessionContext.GetInstance().GetCurrentUserID());
         // An empty group list leaves the tree empty, and the user can then only add a group.
         if (groupList.Count > 0)
         {
@@ -864,7 +864,7 @@ public sealed class MainForm : BaseForm2
 
                 // The wording of the confirmation depends on whether the group still holds
                 // shortcuts. Both versions ask Yes/No, and only Yes goes on to delete.
-                if (group.Shortcuts.Count > 0)
+                if (group.ShortcutList.Count > 0)
                 {
                     message = StringResolver.ResolveString(-1527225314);
                     dialogResult = MessageBox.Show(
@@ -1014,7 +1014,7 @@ public sealed class MainForm : BaseForm2
 
     void ShowImportForm2()
     {
-        ImportForm2 form = new ImportForm2();
+        ImportForm form = new ImportForm();
         form.ShowDialog();
     }
 
@@ -1049,6 +1049,11 @@ public sealed class MainForm : BaseForm2
     {
         UpdateForm form = new UpdateForm();
         form.ShowDialog();
+    }
+
+    void ExitApplication()
+    {
+        Application.Exit();
     }
 
     List<TreeNode> LoadGroup(TreeView treeView, List<GroupEntity> groupList)

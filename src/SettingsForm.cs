@@ -21,12 +21,12 @@ public sealed partial class SettingsForm : TooltipForm
 	{
         try
             {
-                ErrorReporter.LogWriter("frmSettings_Load");
+                ErrorReporter.Trace("frmSettings_Load");
                 SetupForm();
             }
         catch (Exception ex)
         {
-            ErrorReporter.LogWriter(ex);
+            ErrorReporter.Trace(ex);
         }
 	}//End method.
 	/// <summary>
@@ -38,11 +38,11 @@ public sealed partial class SettingsForm : TooltipForm
 	{
 		try
 		{
-			ErrorReporter.LogWriter("frmSettings_FormClosed");
+			ErrorReporter.Trace("frmSettings_FormClosed");
 		}
 		catch (Exception ex)
 		{
-			ErrorReporter.LogWriter(ex);
+			ErrorReporter.Trace(ex);
 		}
 	}//End form closed event handler method.
 	/// <summary>
@@ -54,12 +54,12 @@ public sealed partial class SettingsForm : TooltipForm
 	{
 		try
 		{
-			ErrorReporter.LogWriter("buttonOK_Click");
+			ErrorReporter.Trace("buttonOK_Click");
 			SaveSettings();
 		}
 		catch (Exception ex)
 		{
-			ErrorReporter.LogWriter(ex);
+			ErrorReporter.Trace(ex);
 		}
 	}// End  OK_Click method.
 	/// <summary>
@@ -75,7 +75,7 @@ public sealed partial class SettingsForm : TooltipForm
 		}
 		catch (Exception ex)
 		{
-			ErrorReporter.LogWriter(ex);
+			ErrorReporter.Trace(ex);
 		}
 	}// End. Cancel Click method.
 	/// <summary>

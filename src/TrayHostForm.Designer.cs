@@ -1,7 +1,7 @@
 /// <summary>
 /// Tray host form
 /// </summary>
-public sealed partial class TrayHostForm : BaseForm2
+public sealed partial class TrayHostForm : BaseForm
 {
     #region Fields
     private System.ComponentModel.IContainer components;

@@ -16,7 +16,7 @@ using ShortcutOrganiser.Layer.Business.BusinessObjects;
 /// <summary>
 /// Hidden form that hosts the tray icon and its menu.
 /// </summary>
-public sealed partial class TrayHostForm : BaseForm2
+public sealed partial class TrayHostForm : BaseForm
 {
     #region Form Events
 
@@ -29,13 +29,13 @@ public sealed partial class TrayHostForm : BaseForm2
     {
         try
         {
-            ErrorReporter.LogWriter("Entering NotificationForm_Load");
-            ErrorReporter.LogWriter("Exiting NotificationForm_Load");
+            ErrorReporter.Trace("Entering NotificationForm_Load");
+            ErrorReporter.Trace("Exiting NotificationForm_Load");
             SetupForm();
         }
         catch (Exception ex)
         {
-            ErrorReporter.LogWriter(ex);
+            ErrorReporter.Trace(ex);
         }
     }// End Form Load Event.
 
@@ -48,11 +48,11 @@ public sealed partial class TrayHostForm : BaseForm2
     {
         try
         {
-            ErrorReporter.LogWriter("Entering NotificationForm_FormClosed");
+            ErrorReporter.Trace("Entering NotificationForm_FormClosed");
         }
         catch (Exception ex)
         {
-            ErrorReporter.LogWriter(ex);
+            ErrorReporter.Trace(ex);
         }
     }// End form close event.
 
@@ -65,10 +65,10 @@ public sealed partial class TrayHostForm : BaseForm2
     {
         try
         {
-            if(e.Action == BaseEventArgs.ActionType.New)
+            if(e.Action == BaseEventArgs.ActionType.Create)
             {
                 /// Add group.
-                ErrorReporter.LogWriter("GroupAction : New");
+                ErrorReporter.Trace("GroupAction : New");
                 GroupEntity groupEntity = (GroupEntity)e.Entity;
 
                 if (groupEntity != null)
@@ -79,7 +79,7 @@ public sealed partial class TrayHostForm : BaseForm2
             else if (e.Action == BaseEventArgs.ActionType.Update)
             {
                 /// Update group.
-                ErrorReporter.LogWriter("GroupAction : Update");
+                ErrorReporter.Trace("GroupAction : Update");
                 GroupEntity groupEntity = (GroupEntity)e.Entity;
 
                 if (groupEntity != null)
@@ -90,14 +90,14 @@ public sealed partial class TrayHostForm : BaseForm2
             else if (e.Action == BaseEventArgs.ActionType.Remove)
             {
                 /// Remove group.
-                ErrorReporter.LogWriter("GroupAction : Remove");
+                ErrorReporter.Trace("GroupAction : Remove");
 
                 contextMenuStrip.RemoveGroup(e.ID);
             }
         }
         catch (Exception ex)
         {
-            ErrorReporter.LogWriter(ex);
+            ErrorReporter.Trace(ex);
         }
     }// End method GroupAction.
 
@@ -110,10 +110,10 @@ public sealed partial class TrayHostForm : BaseForm2
     {
         try
         {
-            if (e.Action == BaseEventArgs.ActionType.New)
+            if (e.Action == BaseEventArgs.ActionType.Create)
             {
                 /// Add shortcut.
-                ErrorReporter.LogWriter("ShortcutAction : New");
+                ErrorReporter.Trace("ShortcutAction : New");
                 ShortcutEntity shortcutEntity = (ShortcutEntity)e.Entity;
 
                 if (shortcutEntity != null)
@@ -125,7 +125,7 @@ public sealed partial class TrayHostForm : BaseForm2
             else if (e.Action == BaseEventArgs.ActionType.Update)
             {
                 /// Update shortcut.
-                ErrorReporter.LogWriter("ShortcutAction : Update");
+                ErrorReporter.Trace("ShortcutAction : Update");
                 ShortcutEntity shortcutEntity = (ShortcutEntity)e.Entity;
 
                 if (shortcutEntity != null)
@@ -136,14 +136,14 @@ public sealed partial class TrayHostForm : BaseForm2
             else if (e.Action == BaseEventArgs.ActionType.Remove)
             {
                 /// Remove shortcut.
-                ErrorReporter.LogWriter("ShortcutAction : Remove");
+                ErrorReporter.Trace("ShortcutAction : Remove");
 
                 contextMenuStrip.RemoveShortcut(e.GroupID, e.ID);
             }
         }
         catch (Exception ex)
         {
-            ErrorReporter.LogWriter(ex);
+            ErrorReporter.Trace(ex);
         }
     }// End method ShortcutAction.
 
@@ -156,7 +156,7 @@ public sealed partial class TrayHostForm : BaseForm2
     {
         try
         {
-            ErrorReporter.LogWriter("SynchronizeAction : Synchronize Done.");
+            ErrorReporter.Trace("SynchronizeAction : Synchronize Done.");
 
             List<GroupEntity> groupList = e.GetGroupList();
             if (groupList.Count > 0)
@@ -166,7 +166,7 @@ public sealed partial class TrayHostForm : BaseForm2
         }
         catch (Exception ex)
         {
-            ErrorReporter.LogWriter(ex);
+            ErrorReporter.Trace(ex);
         }
     }// End method SynchronizeAction.
 
@@ -230,7 +230,7 @@ public sealed partial class TrayHostForm : BaseForm2
         contextMenuStrip.ClearList();
 
         // get group infomration.
-        List<GroupEntity> groupList = GroupManager.Instance.GetGroupListByUserID(SessionContext.Instance().GetUserID());
+        List<GroupEntity> groupList = GroupManager.Instance.GetGroupListByUserID(SessionContext.GetInstance().GetCurrentUserID());
 
         if (groupList.Count > 0)
         {
@@ -253,7 +253,7 @@ public sealed partial class TrayHostForm : BaseForm2
         }
         catch (Exception ex)
         {
-            ErrorReporter.LogWriter(ex);
+            ErrorReporter.Trace(ex);
         }
     }// End ExitMenuItem_Click
 
@@ -266,12 +266,12 @@ public sealed partial class TrayHostForm : BaseForm2
     {
         try
         {
-            ErrorReporter.LogWriter("Entering AboutInformationMenuItem_Click");
+            ErrorReporter.Trace("Entering AboutInformationMenuItem_Click");
             ShowAboutForm();
         }
         catch (Exception ex)
         {
-            ErrorReporter.LogWriter(ex);
+            ErrorReporter.Trace(ex);
         }
     }// End AboutInformationMenuItem_Click
 
@@ -327,8 +327,8 @@ public sealed partial class TrayHostForm : BaseForm2
             aboutMenuItem = new ToolStripMenuItem(StringResolver.ResolveString(-1527220639));
             string exitText = "Ex&it";
 
-            ProductDetails productDetails = LicenseHost.GetVersioningService().GetCurrentDetails();
-            if (productDetails.AppState == ProductDetails.State.BetaMemberOnly)
+            ProductDetails productDetails = LicenseHost.GetInstance().GetCurrentDetails();
+            if (productDetails.AppState == ApplicationState.BetaMemberOnly)
             {
                 exitText += StringResolver.ResolveString(-1527220667);
             }

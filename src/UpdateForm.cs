@@ -24,12 +24,12 @@ public sealed partial class UpdateForm : TooltipForm
 	{
         try
         {
-            ErrorReporter.LogWriter("frmReleaseNote_Load");
+            ErrorReporter.Trace("frmReleaseNote_Load");
             LoadForm();
         }
         catch (Exception ex)
         {
-            ErrorReporter.LogWriter(ex);
+            ErrorReporter.Trace(ex);
         }
 	}//End method.
     /// <summary>
@@ -45,7 +45,7 @@ public sealed partial class UpdateForm : TooltipForm
         }
         catch (Exception ex)
         {
-            ErrorReporter.LogWriter(ex);
+            ErrorReporter.Trace(ex);
         }
     }//End form closing event handler.
     /// <summary>
@@ -57,12 +57,12 @@ public sealed partial class UpdateForm : TooltipForm
     {
         try
         {
-            ErrorReporter.LogWriter("frmReleaseNote_FormClosed");
+            ErrorReporter.Trace("frmReleaseNote_FormClosed");
         
         }
         catch (Exception ex)
         {
-            ErrorReporter.LogWriter(ex);
+            ErrorReporter.Trace(ex);
         }
     }//End from closed event handler.
     /// <summary>
@@ -74,13 +74,13 @@ public sealed partial class UpdateForm : TooltipForm
 	{
 		try
 		{
-            ErrorReporter.LogWriter("buttonUpdate_Click");
+            ErrorReporter.Trace("buttonUpdate_Click");
             Update();
 
 		}
 		catch (Exception ex)
 		{
-            ErrorReporter.LogWriter(ex);
+            ErrorReporter.Trace(ex);
 		}
 	}// End. Button  click method.
     /// <summary>
@@ -96,7 +96,7 @@ public sealed partial class UpdateForm : TooltipForm
 		}
 		catch (Exception ex)
 		{
-            ErrorReporter.LogWriter(ex);
+            ErrorReporter.Trace(ex);
 		}
 	}// End. Button  click method.
 
@@ -113,7 +113,7 @@ public sealed partial class UpdateForm : TooltipForm
         }
         catch (Exception ex)
         {
-            ErrorReporter.LogWriter(ex);
+            ErrorReporter.Trace(ex);
         }
     }// End. DoWork method.
 
@@ -130,7 +130,7 @@ public sealed partial class UpdateForm : TooltipForm
         }
         catch (Exception ex)
         {
-            ErrorReporter.LogWriter(ex);
+            ErrorReporter.Trace(ex);
         }
     }// End. RunWorkerCompleted method.
 	#endregion Event Handlers

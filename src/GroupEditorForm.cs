@@ -1,0 +1,10 @@
+public sealed partial class GroupEditorForm : TooltipForm
+{
+    public GroupEditorForm()
+    {
+    }
+
+    public GroupEditorForm(string groupId)
+    {
+    }
+}

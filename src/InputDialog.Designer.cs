@@ -1,0 +1,6 @@
+public sealed partial class InputDialog
+{
+    private void InitializeComponent()
+    {
+    }
+}

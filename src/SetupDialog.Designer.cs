@@ -1,0 +1,6 @@
+public sealed partial class SetupDialog
+{
+    private void InitializeComponent()
+    {
+    }
+}

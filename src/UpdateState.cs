@@ -1,0 +1,11 @@
+/// <summary>
+/// Outcome of UpdateForm's background check.
+/// </summary>
+public enum UpdateState
+{
+    None,
+    Aborted,
+    CurrentVersion,
+    LatestVersion,
+    PermissionError
+}
