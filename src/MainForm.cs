@@ -1475,7 +1475,7 @@ public sealed class MainForm : BaseForm
         this.toolStripMenuItemShortcutAdd.Image = ImageResources.GetShortcutAddImage();
         this.toolStripMenuItemShortcutAdd.Name = "toolStripMenuItemShortcutAdd";
         this.toolStripMenuItemShortcutAdd.Size = new System.Drawing.Size(118, 22);
-        this.toolStripMenuItemShortcutAdd.Text = "&New Group";
+        this.toolStripMenuItemShortcutAdd.Text = "&New Shortcut";
         this.toolStripMenuItemShortcutAdd.Click += new System.EventHandler(this.toolStripMenuItemShortcutAdd_Click);
         // 
         // toolStripMenuItemShortcutEdit
@@ -1483,7 +1483,7 @@ public sealed class MainForm : BaseForm
         this.toolStripMenuItemShortcutEdit.Image = ImageResources.GetShortcutEditImage();
         this.toolStripMenuItemShortcutEdit.Name = "toolStripMenuItemShortcutEdit";
         this.toolStripMenuItemShortcutEdit.Size = new System.Drawing.Size(118, 22);
-        this.toolStripMenuItemShortcutEdit.Text = "&Edit Group";
+        this.toolStripMenuItemShortcutEdit.Text = "&Edit Shortcut";
         this.toolStripMenuItemShortcutEdit.Click += new System.EventHandler(this.toolStripMenuItemShortcutEdit_Click);
         // 
         // toolStripMenuItemShortcutRemove
@@ -1491,7 +1491,7 @@ public sealed class MainForm : BaseForm
         this.toolStripMenuItemShortcutRemove.Image = ImageResources.GetShortcutRemoveImage();
         this.toolStripMenuItemShortcutRemove.Name = "toolStripMenuItemShortcutRemove";
         this.toolStripMenuItemShortcutRemove.Size = new System.Drawing.Size(118, 22);
-        this.toolStripMenuItemShortcutRemove.Text = "&Remove Group";
+        this.toolStripMenuItemShortcutRemove.Text = "&Remove Shortcut";
         this.toolStripMenuItemShortcutRemove.Click += new System.EventHandler(this.toolStripMenuItemShortcutRemove_Click);
         // 
         // toolsToolStripMenuItem
