@@ -1,0 +1,188 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Windows.Forms;
+using ShortcutOrganiser.Layer.Business.BusinessManagers;
+using ShortcutOrganiser.Layer.Business.BusinessObjects;
+using Xunit;
+
+/// <summary>
+/// Jobs 9-11 and the list half of job 5: shortcuts added, edited, moved and removed from the main
+/// window through InputDialog, as the tray shows the window.
+/// </summary>
+public class ShortcutTests
+{
+    public ShortcutTests()
+    {
+        Ui.ResetData();
+    }
+
+    /// <summary>
+    /// Clicks the menu item; once InputDialog is up, fill runs on it. Returns when the dialog has
+    /// closed (a dialog fill leaves open is closed; fill's failure is rethrown).
+    /// </summary>
+    private static void WithDialog(MainForm form, string menuItem, Action<InputDialog> fill)
+    {
+        Exception error = null;
+        Ui.When(() => Ui.Open<InputDialog>() != null, () =>
+        {
+            InputDialog dialog = Ui.Open<InputDialog>();
+            try
+            {
+                fill(dialog);
+            }
+            catch (Exception ex)
+            {
+                error = ex;
+            }
+            if (dialog.DialogResult != DialogResult.OK)
+            {
+                dialog.Close();
+            }
+        });
+        Ui.Field<ToolStripMenuItem>(form, menuItem).PerformClick();
+        if (error != null)
+        {
+            ExceptionDispatchInfo.Capture(error).Throw();
+        }
+    }
+
+    /// <summary>
+    /// Shows MainForm with the first group selected and runs body on it.
+    /// </summary>
+    private static void InMainWindow(Action<MainForm, ListView> body)
+    {
+        Ui.Run(() =>
+        {
+            MainForm form = new MainForm();
+            Ui.ShowDialog(form, () =>
+            {
+                TreeView tree = Ui.Field<TreeView>(form, "treeViewGroup");
+                tree.SelectedNode = tree.Nodes[0];
+                body(form, Ui.Field<ListView>(form, "listViewShortcut"));
+                form.Close();
+            });
+        });
+    }
+
+    private static void Set(InputDialog dialog, string name, string path)
+    {
+        Ui.Field<TextBox>(dialog, "extendedTextBox1").Text = name;
+        Ui.Field<TextBox>(dialog, "extendedTextBox2").Text = path;
+    }
+
+    [Fact]
+    public void NewShortcutGetsASortedRowWithItsIconAndAnEmptyPathIsRefused()
+    {
+        GroupEntity work = StartTests.SaveGroup("Work");
+        StartTests.SaveShortcut(work, "Home", "/home", ShortcutEntity.ShortcutType.Folder);
+        string refusal = null;
+        bool stayedOpen = false, fileByDefault = false;
+
+        InMainWindow((form, list) =>
+        {
+            WithDialog(form, "toolStripMenuItemShortcutAdd", dialog =>
+            {
+                Assert.Equal("Work", ((GroupEntity)Ui.Field<ComboBox>(dialog, "comboBox1").SelectedItem).Name);
+                fileByDefault = Ui.Field<RadioButton>(dialog, "radioButton1").Checked;
+                Set(dialog, "Agenda", "");
+                Ui.AnswerMessageBox(DialogResult.OK, text => refusal = text);
+                Ui.Field<Button>(dialog, "button1").PerformClick();
+                stayedOpen = dialog.Visible && ShortcutManager.Instance.GetShortcutListByGroupID(work.ID).Count == 1;
+
+                Set(dialog, "Agenda", "/tmp");
+                Ui.Field<RadioButton>(dialog, "radioButton2").Checked = true;
+                Ui.Field<Button>(dialog, "button1").PerformClick();
+            });
+
+            Assert.Equal("Please enter the shortcut path.", refusal);
+            Assert.True(stayedOpen);
+            Assert.True(fileByDefault);
+            Assert.Equal(new[] { "Agenda", "Home" }, StartTests.Rows(list));
+            ShortcutEntity saved = ShortcutManager.Instance.GetShortcutListByGroupID(work.ID).First();
+            Assert.Equal(new[] { "Agenda", "/tmp", "Folder" }, new[] { saved.Name, saved.Path, saved.Type.ToString() });
+            Assert.Equal(IconCache.GetShortcutKey(saved), list.Items[0].ImageKey);
+            Assert.True(list.SmallImageList.Images.ContainsKey(list.Items[0].ImageKey));
+
+            // A click on the path header sorts by path, a second one the other way.
+            MethodInfo headerClick = typeof(ListView).GetMethod("OnColumnClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            headerClick.Invoke(list, new object[] { new ColumnClickEventArgs(2) });
+            Assert.Equal(new[] { "Home", "Agenda" }, StartTests.Rows(list));
+            headerClick.Invoke(list, new object[] { new ColumnClickEventArgs(2) });
+            Assert.Equal(new[] { "Agenda", "Home" }, StartTests.Rows(list));
+        });
+    }
+
+    [Fact]
+    public void EditedShortcutIsRenamedInItsRowKeepsItsOwnNameAndMovedToAnotherGroupLeavesTheList()
+    {
+        GroupEntity home = StartTests.SaveGroup("Home");
+        GroupEntity work = StartTests.SaveGroup("Work");
+        ShortcutEntity mail = StartTests.SaveShortcut(home, "Mail", "http://127.0.0.1/mail");
+        StartTests.SaveShortcut(home, "Wiki", "http://127.0.0.1/wiki");
+        string[] loaded = null;
+        string refusal = null;
+
+        InMainWindow((form, list) =>
+        {
+            Ui.AnswerMessageBox(DialogResult.OK, text => refusal = text);
+            list.Items[0].Selected = true;
+            WithDialog(form, "toolStripMenuItemShortcutEdit", dialog =>
+            {
+                loaded = new[] { Ui.Field<TextBox>(dialog, "extendedTextBox1").Text, Ui.Field<TextBox>(dialog, "extendedTextBox2").Text,
+                    Ui.Field<RadioButton>(dialog, "radioButton3").Checked.ToString(), Ui.Field<ComboBox>(dialog, "comboBox1").Text };
+                Ui.Field<TextBox>(dialog, "extendedTextBox1").Text = "Zeta";
+                Ui.Field<Button>(dialog, "button1").PerformClick();
+            });
+            Assert.Equal(new[] { "Mail", "http://127.0.0.1/mail", "True", "Home" }, loaded);
+            Assert.Equal(new[] { "Wiki", "Zeta" }, StartTests.Rows(list));
+
+            // The name kept: the shortcut must not count against itself.
+            list.Items[1].Selected = true;
+            WithDialog(form, "toolStripMenuItemShortcutEdit", dialog =>
+            {
+                Ui.Field<TextBox>(dialog, "extendedTextBox2").Text = "http://127.0.0.1/zeta";
+                Ui.Field<Button>(dialog, "button1").PerformClick();
+            });
+            Assert.Null(refusal);
+            Assert.Equal("http://127.0.0.1/zeta", list.Items[1].SubItems[2].Text);
+
+            list.Items[1].Selected = true;
+            WithDialog(form, "toolStripMenuItemShortcutEdit", dialog =>
+            {
+                ComboBox groups = Ui.Field<ComboBox>(dialog, "comboBox1");
+                groups.SelectedItem = groups.Items.Cast<GroupEntity>().Single(g => g.ID == work.ID);
+                Ui.Field<Button>(dialog, "button1").PerformClick();
+            });
+            Assert.Equal(new[] { "Wiki" }, StartTests.Rows(list));
+            Assert.Equal(work.ID, ShortcutManager.Instance.GetShortcut(mail.ID).GroupID);
+        });
+    }
+
+    [Fact]
+    public void TwoSelectedShortcutsAreRemovedAfterOneConfirmation()
+    {
+        GroupEntity work = StartTests.SaveGroup("Work");
+        StartTests.SaveShortcut(work, "Alpha", "/tmp/a");
+        StartTests.SaveShortcut(work, "Beta", "/tmp/b");
+        StartTests.SaveShortcut(work, "Gamma", "/tmp/c");
+        var texts = new System.Collections.Generic.List<string>();
+
+        InMainWindow((form, list) =>
+        {
+            list.Items[0].Selected = true;
+            list.Items[1].Selected = true;
+            Ui.AnswerMessageBox(DialogResult.Yes, text =>
+            {
+                texts.Add(text);
+                Ui.AnswerMessageBox(DialogResult.OK, texts.Add);
+            });
+            Ui.Field<ToolStripMenuItem>(form, "toolStripMenuItemShortcutRemove").PerformClick();
+
+            Assert.Equal(new[] { StringResolver.ResolveString(-1527225051), StringResolver.ResolveString(-1527225628) }, texts);
+            Assert.Equal(new[] { "Gamma" }, StartTests.Rows(list));
+            Assert.Equal(new[] { "Gamma" }, ShortcutManager.Instance.GetShortcutListByGroupID(work.ID).Select(s => s.Name));
+        });
+    }
+}
