@@ -1053,7 +1053,10 @@ public sealed class MainForm : BaseForm
 
     void ExitApplication()
     {
-        Application.Exit();
+        // The tray host shows this window modally and ends the program when it returns Abort.
+        // Under Mono, Application.Exit() from inside the modal loop disposes the host form
+        // and leaves its Application.Run waiting.
+        this.DialogResult = DialogResult.Abort;
     }
 
     List<TreeNode> LoadGroup(TreeView treeView, List<GroupEntity> groupList)

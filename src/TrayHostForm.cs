@@ -291,7 +291,12 @@ public sealed partial class TrayHostForm : BaseForm
         if (aboutForm == null)
         {
             aboutForm = new MainForm();
-            aboutForm.ShowDialog();
+            // File > Exit in the main window closes it with Abort; the program ends here, once
+            // its modal loop is over.
+            if (aboutForm.ShowDialog() == DialogResult.Abort)
+            {
+                CloseApplication();
+            }
             aboutForm = null;
         }
         else
