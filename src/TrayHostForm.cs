@@ -349,6 +349,13 @@ public sealed partial class TrayHostForm : BaseForm
     /// </summary>
     public sealed class GroupMenuItem : ToolStripMenuItem
     {
+        #region Properties
+        /// <summary>
+        /// The ID of the group the item stands for.
+        /// </summary>
+        public string GroupID { get; set; }
+        #endregion Properties
+
         #region Ctor
         /// <summary>
         /// Initialization.
@@ -365,6 +372,18 @@ public sealed partial class TrayHostForm : BaseForm
     /// </summary>
     public sealed class ShortcutMenuItem : ToolStripMenuItem
     {
+        #region Properties
+        /// <summary>
+        /// The ID of the shortcut the item stands for.
+        /// </summary>
+        public string ShortcutID { get; set; }
+
+        /// <summary>
+        /// The file, folder or URL the item opens.
+        /// </summary>
+        public string Path { get; set; }
+        #endregion Properties
+
         #region Ctor
         /// <summary>
         /// Initialization.
@@ -374,6 +393,25 @@ public sealed partial class TrayHostForm : BaseForm
         {
         }// End Ctor.
         #endregion Ctor
+
+        #region Overrides
+        /// <summary>
+        /// Opens the shortcut: Process.Start of its path; a failure is traced, not thrown.
+        /// </summary>
+        /// <param name="e">The event parameters.</param>
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            try
+            {
+                System.Diagnostics.Process.Start(Path);
+            }
+            catch (Exception ex)
+            {
+                ErrorReporter.Trace(ex);
+            }
+        }// End OnClick.
+        #endregion Overrides
     }// End class ShortcutMenuItem.
     #endregion Context Menu
 }// End TrayHostForm.
