@@ -50,7 +50,7 @@ public sealed partial class TrayHostForm
                 GroupMenuItem groupMenuItem = new GroupMenuItem(group.Name);
                 groupMenuItem.GroupID = group.ID;
                 groupMenuItem.Image = GetGroupImage(group);
-                InsertGroupMenuItem(groupMenuItem);
+                InsertByName(this.Items, groupMenuItem);
 
                 // The store's list, since a group passed in from an import has an empty one.
                 foreach (ShortcutEntity shortcut in ShortcutManager.Instance.GetShortcutListByGroupID(group.ID))
@@ -72,7 +72,7 @@ public sealed partial class TrayHostForm
                 this.Items.Remove(groupMenuItem);
                 groupMenuItem.Text = group.Name;
                 groupMenuItem.Image = GetGroupImage(group);
-                InsertGroupMenuItem(groupMenuItem);
+                InsertByName(this.Items, groupMenuItem);
             }
         }// End method EditGroup.
 
@@ -106,13 +106,7 @@ public sealed partial class TrayHostForm
                 IconCache.AddShortcutImage(shortcut);
                 shortcutMenuItem.Image = IconCache.GetImageList().Images[IconCache.GetShortcutKey(shortcut)];
 
-                int index = 0;
-                while (index < groupMenuItem.DropDownItems.Count
-                    && string.Compare(groupMenuItem.DropDownItems[index].Text, shortcut.Name, StringComparison.CurrentCultureIgnoreCase) <= 0)
-                {
-                    index++;
-                }
-                groupMenuItem.DropDownItems.Insert(index, shortcutMenuItem);
+                InsertByName(groupMenuItem.DropDownItems, shortcutMenuItem);
             }
         }// End method AddShortcut.
 
@@ -194,18 +188,19 @@ public sealed partial class TrayHostForm
         }// End method FindGroupMenuItem.
 
         /// <summary>
-        /// Insert a group's item after the groups whose names sort before it.
+        /// Insert an item after the items of its kind whose names sort before it, so groups stay
+        /// above the separator.
         /// </summary>
-        private void InsertGroupMenuItem(GroupMenuItem groupMenuItem)
+        private static void InsertByName(ToolStripItemCollection items, ToolStripMenuItem menuItem)
         {
             int index = 0;
-            while (index < this.Items.Count && this.Items[index] is GroupMenuItem
-                && string.Compare(this.Items[index].Text, groupMenuItem.Text, StringComparison.CurrentCultureIgnoreCase) <= 0)
+            while (index < items.Count && items[index].GetType() == menuItem.GetType()
+                && string.Compare(items[index].Text, menuItem.Text, StringComparison.CurrentCultureIgnoreCase) <= 0)
             {
                 index++;
             }
-            this.Items.Insert(index, groupMenuItem);
-        }// End method InsertGroupMenuItem.
+            items.Insert(index, menuItem);
+        }// End method InsertByName.
 
         /// <summary>
         /// The group's colour swatch from the shared image list.
