@@ -49,6 +49,10 @@ public sealed partial class TrayHostForm : BaseForm
         try
         {
             ErrorReporter.Trace("Entering NotificationForm_FormClosed");
+            // Mono's NotifyIcon(IContainer) does not join components, so Dispose never reaches
+            // it; its finalizer would then remove the tray icon after the display is closed and
+            // end the program with an unhandled exception.
+            notifyIcon.Dispose();
         }
         catch (Exception ex)
         {

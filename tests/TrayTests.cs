@@ -48,6 +48,8 @@ public class TrayTests
                 ExceptionDispatchInfo.Capture(error).Throw();
             }
             Assert.True(form.IsDisposed);
+            // The tray icon is disposed with the host (Dispose lets go of its Icon).
+            Assert.Null(Ui.Field<NotifyIcon>(form, "notifyIcon").Icon);
         });
     }
 
