@@ -49,6 +49,10 @@ public sealed partial class TrayHostForm : BaseForm
         try
         {
             ErrorReporter.Trace("Entering NotificationForm_FormClosed");
+            // Mono's NotifyIcon(IContainer) does not join components, so Dispose never reaches
+            // it; its finalizer would then remove the tray icon after the display is closed and
+            // end the program with an unhandled exception.
+            notifyIcon.Dispose();
         }
         catch (Exception ex)
         {
@@ -291,7 +295,12 @@ public sealed partial class TrayHostForm : BaseForm
         if (aboutForm == null)
         {
             aboutForm = new MainForm();
-            aboutForm.ShowDialog();
+            // File > Exit in the main window closes it with Abort; the program ends here, once
+            // its modal loop is over.
+            if (aboutForm.ShowDialog() == DialogResult.Abort)
+            {
+                CloseApplication();
+            }
             aboutForm = null;
         }
         else
@@ -344,6 +353,13 @@ public sealed partial class TrayHostForm : BaseForm
     /// </summary>
     public sealed class GroupMenuItem : ToolStripMenuItem
     {
+        #region Properties
+        /// <summary>
+        /// The ID of the group the item stands for.
+        /// </summary>
+        public string GroupID { get; set; }
+        #endregion Properties
+
         #region Ctor
         /// <summary>
         /// Initialization.
@@ -360,6 +376,18 @@ public sealed partial class TrayHostForm : BaseForm
     /// </summary>
     public sealed class ShortcutMenuItem : ToolStripMenuItem
     {
+        #region Properties
+        /// <summary>
+        /// The ID of the shortcut the item stands for.
+        /// </summary>
+        public string ShortcutID { get; set; }
+
+        /// <summary>
+        /// The file, folder or URL the item opens.
+        /// </summary>
+        public string Path { get; set; }
+        #endregion Properties
+
         #region Ctor
         /// <summary>
         /// Initialization.
@@ -369,6 +397,25 @@ public sealed partial class TrayHostForm : BaseForm
         {
         }// End Ctor.
         #endregion Ctor
+
+        #region Overrides
+        /// <summary>
+        /// Opens the shortcut: Process.Start of its path; a failure is traced, not thrown.
+        /// </summary>
+        /// <param name="e">The event parameters.</param>
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            try
+            {
+                System.Diagnostics.Process.Start(Path);
+            }
+            catch (Exception ex)
+            {
+                ErrorReporter.Trace(ex);
+            }
+        }// End OnClick.
+        #endregion Overrides
     }// End class ShortcutMenuItem.
     #endregion Context Menu
 }// End TrayHostForm.
