@@ -192,7 +192,7 @@ public sealed partial class SettingsForm : TooltipForm
         this.labelProxyServerRequired.Name = "labelProxyServerRequired";
         this.labelProxyServerRequired.Size = new System.Drawing.Size(29, 13);
         this.labelProxyServerRequired.TabIndex = 3;
-        this.labelProxyServerRequired.Text = "Port*";
+        this.labelProxyServerRequired.Text = "Server";
         // 
         // labelProxyServer
         // 
@@ -201,7 +201,7 @@ public sealed partial class SettingsForm : TooltipForm
         this.labelProxyServer.Name = "labelProxyServer";
         this.labelProxyServer.Size = new System.Drawing.Size(26, 13);
         this.labelProxyServer.TabIndex = 2;
-        this.labelProxyServer.Text = "Server";
+        this.labelProxyServer.Text = "Port*";
         // 
         // textBoxProxyPort
         // 
