@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.IO;
 using Framework;
@@ -67,10 +68,28 @@ namespace ShortcutOrganiser.Layer.Business
             }
         }
 
-        internal static void Save()
+        /// <summary>
+        /// Applies change to the tables and saves the file; on a failure the change is traced,
+        /// the file read again and false returned.
+        /// </summary>
+        internal static bool Change(Action change)
         {
-            Data.AcceptChanges();
-            Data.WriteXml(GetPath(), XmlWriteMode.WriteSchema);
+            try
+            {
+                lock (Sync)
+                {
+                    change();
+                    Data.AcceptChanges();
+                    Data.WriteXml(GetPath(), XmlWriteMode.WriteSchema);
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                ErrorReporter.Trace(ex);
+                Load();
+                return false;
+            }
         }
 
         private static string GetPath()

@@ -113,54 +113,43 @@ namespace ShortcutOrganiser.Layer.Business.BusinessManagers
         /// </summary>
         public bool ProcessChanges(GroupEntity group, bool raiseEvent)
         {
-            BaseEventArgs.ActionType action;
-            try
+            BaseEventArgs.ActionType action = BaseEventArgs.ActionType.Remove;
+            bool saved = DataStore.Change(() =>
             {
-                lock (DataStore.Sync)
+                DataRow row = DataStore.Groups.Rows.Find(group.ID);
+                if (group.IsDeleted)
                 {
-                    DataRow row = DataStore.Groups.Rows.Find(group.ID);
-                    if (group.IsDeleted)
+                    foreach (ShortcutEntity shortcut in ShortcutManager.Instance.GetShortcutListByGroupID(group.ID))
                     {
-                        action = BaseEventArgs.ActionType.Remove;
-                        foreach (ShortcutEntity shortcut in ShortcutManager.Instance.GetShortcutListByGroupID(group.ID))
-                        {
-                            DataStore.Shortcuts.Rows.Find(shortcut.ID).Delete();
-                        }
-                        if (row != null)
-                        {
-                            row.Delete();
-                        }
+                        DataStore.Shortcuts.Rows.Find(shortcut.ID).Delete();
                     }
-                    else
+                    if (row != null)
                     {
-                        action = row == null ? BaseEventArgs.ActionType.Create : BaseEventArgs.ActionType.Update;
-                        if (row == null)
-                        {
-                            row = DataStore.Groups.NewRow();
-                            row["ID"] = group.ID;
-                            DataStore.Groups.Rows.Add(row);
-                        }
-                        row["UserID"] = group.UserID;
-                        row["Name"] = group.Name.Trim();
-                        row["ColourCode"] = group.ColourCode;
-                        group.Name = group.Name.Trim();
+                        row.Delete();
                     }
-                    DataStore.Save();
                 }
-            }
-            catch (Exception ex)
-            {
-                ErrorReporter.Trace(ex);
-                DataStore.Load();
-                return false;
-            }
+                else
+                {
+                    action = row == null ? BaseEventArgs.ActionType.Create : BaseEventArgs.ActionType.Update;
+                    if (row == null)
+                    {
+                        row = DataStore.Groups.NewRow();
+                        row["ID"] = group.ID;
+                        DataStore.Groups.Rows.Add(row);
+                    }
+                    group.Name = group.Name.Trim();
+                    row["UserID"] = group.UserID;
+                    row["Name"] = group.Name;
+                    row["ColourCode"] = group.ColourCode;
+                }
+            });
 
             ActionHandler handler = Action;
-            if (raiseEvent && handler != null)
+            if (saved && raiseEvent && handler != null)
             {
                 handler(this, new GroupEventArgs(action, group, group.ID));
             }
-            return true;
+            return saved;
         }
 
         private static GroupEntity ToEntity(DataRow row)

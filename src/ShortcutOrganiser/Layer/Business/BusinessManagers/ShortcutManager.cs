@@ -104,57 +104,46 @@ namespace ShortcutOrganiser.Layer.Business.BusinessManagers
         /// </summary>
         public bool ProcessChanges(ShortcutEntity shortcut, bool raiseEvent)
         {
-            BaseEventArgs.ActionType action;
+            BaseEventArgs.ActionType action = BaseEventArgs.ActionType.Remove;
             string previousGroupId = shortcut.GroupID;
-            try
+            bool saved = DataStore.Change(() =>
             {
-                lock (DataStore.Sync)
+                DataRow row = DataStore.Shortcuts.Rows.Find(shortcut.ID);
+                if (row != null)
                 {
-                    DataRow row = DataStore.Shortcuts.Rows.Find(shortcut.ID);
+                    previousGroupId = row["GroupID"].ToString();
+                }
+                if (shortcut.IsDeleted)
+                {
                     if (row != null)
                     {
-                        previousGroupId = row["GroupID"].ToString();
+                        row.Delete();
                     }
-                    if (shortcut.IsDeleted)
-                    {
-                        action = BaseEventArgs.ActionType.Remove;
-                        if (row != null)
-                        {
-                            row.Delete();
-                        }
-                    }
-                    else
-                    {
-                        action = row == null ? BaseEventArgs.ActionType.Create : BaseEventArgs.ActionType.Update;
-                        if (row == null)
-                        {
-                            row = DataStore.Shortcuts.NewRow();
-                            row["ID"] = shortcut.ID;
-                            DataStore.Shortcuts.Rows.Add(row);
-                        }
-                        shortcut.Name = shortcut.Name.Trim();
-                        shortcut.Path = shortcut.Path.Trim();
-                        row["GroupID"] = shortcut.GroupID;
-                        row["Name"] = shortcut.Name;
-                        row["Path"] = shortcut.Path;
-                        row["TypeID"] = shortcut.TypeID;
-                    }
-                    DataStore.Save();
                 }
-            }
-            catch (Exception ex)
-            {
-                ErrorReporter.Trace(ex);
-                DataStore.Load();
-                return false;
-            }
+                else
+                {
+                    action = row == null ? BaseEventArgs.ActionType.Create : BaseEventArgs.ActionType.Update;
+                    if (row == null)
+                    {
+                        row = DataStore.Shortcuts.NewRow();
+                        row["ID"] = shortcut.ID;
+                        DataStore.Shortcuts.Rows.Add(row);
+                    }
+                    shortcut.Name = shortcut.Name.Trim();
+                    shortcut.Path = shortcut.Path.Trim();
+                    row["GroupID"] = shortcut.GroupID;
+                    row["Name"] = shortcut.Name;
+                    row["Path"] = shortcut.Path;
+                    row["TypeID"] = shortcut.TypeID;
+                }
+            });
 
             ActionHandler handler = Action;
-            if (raiseEvent && handler != null)
+            if (saved && raiseEvent && handler != null)
             {
                 handler(this, new ShortcutEventArgs(action, shortcut, shortcut.ID, previousGroupId));
             }
-            return true;
+            return saved;
         }
 
         private static ShortcutEntity ToEntity(DataRow row)
