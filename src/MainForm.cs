@@ -831,6 +831,7 @@ public sealed class MainForm : BaseForm
         // Display the group window, add the new group.
         GroupEditorForm form = new GroupEditorForm();
         form.ShowDialog();
+        form.Dispose();
     }
 
     void EditSelectedGroup()
@@ -845,6 +846,7 @@ public sealed class MainForm : BaseForm
                 // Display the group window.
                 GroupEditorForm form = new GroupEditorForm(group.ID);
                 form.ShowDialog();
+                form.Dispose();
             }
         }
     }
@@ -926,6 +928,7 @@ public sealed class MainForm : BaseForm
             // updates through ShortcutManager_Action.
             InputDialog form = new InputDialog(group.ID);
             form.ShowDialog();
+            form.Dispose();
         }
     }
 
@@ -943,6 +946,7 @@ public sealed class MainForm : BaseForm
                 // Passing the shortcut ID as well opens the dialog for editing that shortcut.
                 InputDialog form = new InputDialog(shortcut.ID, shortcut.GroupID);
                 form.ShowDialog();
+                form.Dispose();
             }
         }
     }
@@ -1010,18 +1014,21 @@ public sealed class MainForm : BaseForm
     {
         SettingsForm form = new SettingsForm();
         form.ShowDialog();
+        form.Dispose();
     }
 
     void ShowImportForm2()
     {
         ImportForm form = new ImportForm();
         form.ShowDialog();
+        form.Dispose();
     }
 
     void ShowImportForm()
     {
         ImportForm form = new ImportForm();
         form.ShowDialog();
+        form.Dispose();
     }
 
     void AboutApplication()
@@ -1029,12 +1036,14 @@ public sealed class MainForm : BaseForm
         // Display the about window.
         AboutForm form = new AboutForm();
         form.ShowDialog();
+        form.Dispose();
     }
 
     void ShowSetup()
     {
         SetupDialog form = new SetupDialog();
         form.ShowDialog();
+        form.Dispose();
     }
 
     void OpenUploadProfile()
@@ -1049,6 +1058,7 @@ public sealed class MainForm : BaseForm
     {
         UpdateForm form = new UpdateForm();
         form.ShowDialog();
+        form.Dispose();
     }
 
     void ExitApplication()
