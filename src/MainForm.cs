@@ -1127,6 +1127,7 @@ public sealed class MainForm : BaseForm
 
             treeNode.Text = group.Name;
             treeNode.ImageKey = IconCache.GetGroupKey(group);
+            treeNode.SelectedImageKey = treeNode.ImageKey;
         }
 
         // The node is returned even when group is null, in which case it is left unchanged.

@@ -253,7 +253,15 @@ public sealed partial class TrayHostForm : BaseForm
     {
         try
         {
-            CloseApplication();
+            if (aboutForm != null)
+            {
+                // The main window's modal loop ends with Abort, and ShowAboutForm then closes the program.
+                aboutForm.DialogResult = DialogResult.Abort;
+            }
+            else
+            {
+                CloseApplication();
+            }
         }
         catch (Exception ex)
         {

@@ -111,6 +111,7 @@ public class GroupTests
 
                 Assert.Equal(new[] { "Home", "WORK" }, Names(tree));
                 Assert.Equal("#FF8000", tree.SelectedNode.ImageKey);
+                Assert.Equal("#FF8000", tree.SelectedNode.SelectedImageKey);
                 Assert.Equal("#FF8000", GroupManager.Instance.GetGroup(work.ID).ColourCode);
                 form.Close();
             });

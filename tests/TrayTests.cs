@@ -177,8 +177,10 @@ public class TrayTests
         });
     }
 
-    [Fact]
-    public void TheMainWindowItemShowsOneMainFormAndItsFileExitEndsTheProgram()
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public void TheMainWindowItemShowsOneMainFormAndItsFileExitOrTheTraysExitEndsTheProgram(bool trayExit)
     {
         Ui.Run(() =>
         {
@@ -186,12 +188,13 @@ public class TrayTests
             int mainForms = 0;
             Ui.When(() => Ui.Field<TrayHostForm.TrayContextMenu>(form, "contextMenuStrip") != null, () =>
             {
-                ToolStripMenuItem about = Ui.Field<TrayHostForm.TrayContextMenu>(form, "contextMenuStrip").GetAboutInformationMenuItem();
+                TrayHostForm.TrayContextMenu menu = Ui.Field<TrayHostForm.TrayContextMenu>(form, "contextMenuStrip");
+                ToolStripMenuItem about = menu.GetAboutInformationMenuItem();
                 Ui.When(() => Ui.Open<MainForm>() != null, () =>
                 {
                     about.PerformClick();
                     mainForms = Application.OpenForms.OfType<MainForm>().Count();
-                    Ui.Field<ToolStripMenuItem>(Ui.Open<MainForm>(), "toolStripMenuItemApplicationExit").PerformClick();
+                    (trayExit ? menu.GetExitMenuItem() : Ui.Field<ToolStripMenuItem>(Ui.Open<MainForm>(), "toolStripMenuItemApplicationExit")).PerformClick();
                 });
                 about.PerformClick();
             });
