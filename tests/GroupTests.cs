@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Linq;
-using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using Framework;
 using ShortcutOrganiser.Layer.Business.BusinessManagers;
@@ -15,33 +14,6 @@ public class GroupTests
     public GroupTests()
     {
         Ui.ResetData();
-    }
-
-    /// <summary>
-    /// Clicks the menu item; once GroupEditorForm is up, act runs on it (a failure closes it and
-    /// is rethrown here).
-    /// </summary>
-    private static void WithEditor(MainForm form, string menuItem, Action<GroupEditorForm> act)
-    {
-        Exception error = null;
-        Ui.When(() => Ui.Open<GroupEditorForm>() != null, () =>
-        {
-            GroupEditorForm dialog = Ui.Open<GroupEditorForm>();
-            try
-            {
-                act(dialog);
-            }
-            catch (Exception ex)
-            {
-                error = ex;
-                dialog.Close();
-            }
-        });
-        Ui.Field<ToolStripMenuItem>(form, menuItem).PerformClick();
-        if (error != null)
-        {
-            ExceptionDispatchInfo.Capture(error).Throw();
-        }
     }
 
     /// <summary>
@@ -70,7 +42,7 @@ public class GroupTests
             MainForm form = new MainForm();
             Ui.ShowDialog(form, () =>
             {
-                WithEditor(form, "toolStripMenuItemGroupAdd", dialog =>
+                Ui.WithDialog<GroupEditorForm>(form, "toolStripMenuItemGroupAdd", dialog =>
                 {
                     Assert.Equal("Please enter the group name.", Save(dialog, ""));
                     Assert.Equal(DialogResult.None, dialog.DialogResult);
@@ -100,7 +72,7 @@ public class GroupTests
             {
                 TreeView tree = Ui.Field<TreeView>(form, "treeViewGroup");
                 tree.SelectedNode = tree.Nodes[1];
-                WithEditor(form, "toolStripMenuItemGroupEdit", dialog =>
+                Ui.WithDialog<GroupEditorForm>(form, "toolStripMenuItemGroupEdit", dialog =>
                 {
                     Assert.Equal("Work", Ui.Field<TextBox>(dialog, "textBoxName").Text);
                     Assert.Equal("A group with this name already exists.", Save(dialog, "home"));

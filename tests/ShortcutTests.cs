@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using ShortcutOrganiser.Layer.Business.BusinessManagers;
 using ShortcutOrganiser.Layer.Business.BusinessObjects;
@@ -16,36 +15,6 @@ public class ShortcutTests
     public ShortcutTests()
     {
         Ui.ResetData();
-    }
-
-    /// <summary>
-    /// Clicks the menu item; once InputDialog is up, fill runs on it. Returns when the dialog has
-    /// closed (a dialog fill leaves open is closed; fill's failure is rethrown).
-    /// </summary>
-    private static void WithDialog(MainForm form, string menuItem, Action<InputDialog> fill)
-    {
-        Exception error = null;
-        Ui.When(() => Ui.Open<InputDialog>() != null, () =>
-        {
-            InputDialog dialog = Ui.Open<InputDialog>();
-            try
-            {
-                fill(dialog);
-            }
-            catch (Exception ex)
-            {
-                error = ex;
-            }
-            if (dialog.DialogResult != DialogResult.OK)
-            {
-                dialog.Close();
-            }
-        });
-        Ui.Field<ToolStripMenuItem>(form, menuItem).PerformClick();
-        if (error != null)
-        {
-            ExceptionDispatchInfo.Capture(error).Throw();
-        }
     }
 
     /// <summary>
@@ -82,7 +51,7 @@ public class ShortcutTests
 
         InMainWindow((form, list) =>
         {
-            WithDialog(form, "toolStripMenuItemShortcutAdd", dialog =>
+            Ui.WithDialog<InputDialog>(form, "toolStripMenuItemShortcutAdd", dialog =>
             {
                 Assert.Equal("Work", ((GroupEntity)Ui.Field<ComboBox>(dialog, "comboBox1").SelectedItem).Name);
                 fileByDefault = Ui.Field<RadioButton>(dialog, "radioButton1").Checked;
@@ -128,7 +97,7 @@ public class ShortcutTests
         {
             Ui.AnswerMessageBox(DialogResult.OK, text => refusal = text);
             list.Items[0].Selected = true;
-            WithDialog(form, "toolStripMenuItemShortcutEdit", dialog =>
+            Ui.WithDialog<InputDialog>(form, "toolStripMenuItemShortcutEdit", dialog =>
             {
                 loaded = new[] { Ui.Field<TextBox>(dialog, "extendedTextBox1").Text, Ui.Field<TextBox>(dialog, "extendedTextBox2").Text,
                     Ui.Field<RadioButton>(dialog, "radioButton3").Checked.ToString(), Ui.Field<ComboBox>(dialog, "comboBox1").Text };
@@ -140,7 +109,7 @@ public class ShortcutTests
 
             // The name kept: the shortcut must not count against itself.
             list.Items[1].Selected = true;
-            WithDialog(form, "toolStripMenuItemShortcutEdit", dialog =>
+            Ui.WithDialog<InputDialog>(form, "toolStripMenuItemShortcutEdit", dialog =>
             {
                 Ui.Field<TextBox>(dialog, "extendedTextBox2").Text = "http://127.0.0.1/zeta";
                 Ui.Field<Button>(dialog, "button1").PerformClick();
@@ -149,7 +118,7 @@ public class ShortcutTests
             Assert.Equal("http://127.0.0.1/zeta", list.Items[1].SubItems[2].Text);
 
             list.Items[1].Selected = true;
-            WithDialog(form, "toolStripMenuItemShortcutEdit", dialog =>
+            Ui.WithDialog<InputDialog>(form, "toolStripMenuItemShortcutEdit", dialog =>
             {
                 ComboBox groups = Ui.Field<ComboBox>(dialog, "comboBox1");
                 groups.SelectedItem = groups.Items.Cast<GroupEntity>().Single(g => g.ID == work.ID);

@@ -85,6 +85,36 @@ internal static class Ui
     }
 
     /// <summary>
+    /// Clicks owner's menu item; once the dialog T is up, act runs on it. Returns when the dialog
+    /// has closed (a dialog act leaves open is closed; act's failure is rethrown).
+    /// </summary>
+    public static void WithDialog<T>(Form owner, string menuItem, Action<T> act) where T : Form
+    {
+        Exception error = null;
+        When(() => Open<T>() != null, () =>
+        {
+            T dialog = Open<T>();
+            try
+            {
+                act(dialog);
+            }
+            catch (Exception ex)
+            {
+                error = ex;
+            }
+            if (dialog.DialogResult != DialogResult.OK)
+            {
+                dialog.Close();
+            }
+        });
+        Field<ToolStripMenuItem>(owner, menuItem).PerformClick();
+        if (error != null)
+        {
+            ExceptionDispatchInfo.Capture(error).Throw();
+        }
+    }
+
+    /// <summary>
     /// Runs then once condition holds, polling from a UI timer; the steps of a test chain through
     /// it, each waiting for the window it answers.
     /// </summary>
