@@ -42,7 +42,10 @@ public sealed class IconCache
                     // next call tries again.
                     try
                     {
-                        shortcutBitmap = Icon.ExtractAssociatedIcon(shortcut.Path).ToBitmap();
+                        using (Icon icon = Icon.ExtractAssociatedIcon(shortcut.Path))
+                        {
+                            shortcutBitmap = icon.ToBitmap();
+                        }
                     }
                     catch (Exception)
                     {
@@ -110,7 +113,8 @@ public sealed class IconCache
         Graphics iconGraphic = Graphics.FromImage(iconBitmap);
         Pen pen = new Pen(Color.Black, 1f);
 
-        Rectangle rectangle = new Rectangle(0, 0, width, height);
+        // DrawRectangle covers Width + 1 pixels, so the border is one pixel smaller than the bitmap.
+        Rectangle rectangle = new Rectangle(0, 0, width - 1, height - 1);
         iconGraphic.DrawRectangle(pen, rectangle);
 
         Rectangle rectangle2 = new Rectangle(1, 1, rectangle.Width - 1, rectangle.Height - 1);
@@ -119,6 +123,9 @@ public sealed class IconCache
         // one-pixel border.
         LinearGradientBrush brush = new LinearGradientBrush(rectangle2, color, Color.White, LinearGradientMode.ForwardDiagonal);
         iconGraphic.FillRectangle(brush, rectangle2);
+        brush.Dispose();
+        pen.Dispose();
+        iconGraphic.Dispose();
         return iconBitmap;
     }
 

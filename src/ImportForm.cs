@@ -173,6 +173,7 @@ public sealed class ImportForm : TooltipForm
             catch (Exception ex)
             {
                 ErrorReporter.Trace(ex);
+                throw;
             }
         }
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -227,6 +228,7 @@ public sealed class ImportForm : TooltipForm
             {
                 this.fileLocationTextBox.Text = dialog.FileName;
             }
+            dialog.Dispose();
         }
         private void OnImportButtonClick()
         {

@@ -309,6 +309,7 @@ public sealed partial class TrayHostForm : BaseForm
             {
                 CloseApplication();
             }
+            aboutForm.Dispose();
             aboutForm = null;
         }
         else

@@ -204,9 +204,10 @@ public sealed partial class UpdateForm : TooltipForm
                         // download and save newer version installer to temp directory.
                         this.filePath = Path.Combine(Path.GetTempPath(), "SOInstaller_" + Guid.NewGuid().ToString() + "_" + applicationVersion.Version + ".msi");
 
-                        FileStream fs = new FileStream(FilePath, FileMode.Create);
-                        fs.Write(applicationVersion.Content, 0, applicationVersion.Content.Length);
-                        fs.Close();
+                        using (FileStream fs = new FileStream(FilePath, FileMode.Create))
+                        {
+                            fs.Write(applicationVersion.Content, 0, applicationVersion.Content.Length);
+                        }
 
                         WorkerDone = UpdateState.LatestVersion;
 
@@ -218,9 +219,10 @@ public sealed partial class UpdateForm : TooltipForm
                 }// End if
             }// End if clause.
         }
-       catch(Exception)
+       catch(Exception ex)
        {
             // error occur
+            ErrorReporter.Trace(ex);
        }	
     }// End method InvokeUpdate
     /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -83,19 +84,11 @@ public class OptionsUpdateTests
     }
 
     /// <summary>
-    /// Clicks Update, answers the message box and closes the form. Mono's
-    /// WindowsFormsSynchronizationContext posts to a control of the process's first UI thread,
-    /// here ended, so the worker's completion would never come: it gets one on this thread.
+    /// Clicks Update, answers the message box and closes the form.
     /// </summary>
     static void ClickUpdate(UpdateForm form, DialogResult answer, Action<string> check)
     {
-        FieldInfo invokeControl = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
-        if (invokeControl != null)
-        {
-            Control control = new Control();
-            control.CreateControl();
-            invokeControl.SetValue(null, control);
-        }
+        Ui.PostWorkerCompletionHere();
         Button update = Ui.Field<Button>(form, "buttonUpdate");
         bool answered = false;
         Ui.AnswerMessageBox(answer, text => { check(text); answered = true; });
@@ -161,6 +154,14 @@ public class OptionsUpdateTests
                 Assert.True(user.Enabled && password.Enabled);
                 Ui.Field<CheckBox>(form, "checkBoxProxyDefaultCredentials").Checked = true;
                 Assert.False(user.Enabled || password.Enabled);
+
+                // Each proxy box is captioned by the label level with it.
+                Func<string, string> caption = name =>
+                {
+                    TextBox box = Ui.Field<TextBox>(form, name);
+                    return box.Parent.Controls.OfType<Label>().First(label => Math.Abs(label.Top - box.Top) < 10).Text;
+                };
+                Assert.Equal("Server|Port*", caption("textBoxProxyServer") + "|" + caption("textBoxProxyPort"));
 
                 string message = null;
                 Ui.Field<TextBox>(form, "textBoxProxyServer").Text = "127.0.0.1";

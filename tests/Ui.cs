@@ -115,6 +115,21 @@ internal static class Ui
     }
 
     /// <summary>
+    /// Mono's WindowsFormsSynchronizationContext posts to a control of the process's first UI
+    /// thread, here ended, so a worker's completion would never come: it gets one on this thread.
+    /// </summary>
+    public static void PostWorkerCompletionHere()
+    {
+        FieldInfo invokeControl = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
+        if (invokeControl != null)
+        {
+            Control control = new Control();
+            control.CreateControl();
+            invokeControl.SetValue(null, control);
+        }
+    }
+
+    /// <summary>
     /// Runs then once condition holds, polling from a UI timer; the steps of a test chain through
     /// it, each waiting for the window it answers.
     /// </summary>
