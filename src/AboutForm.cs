@@ -20,7 +20,7 @@ internal sealed class AboutForm : TooltipForm
     /// <summary>
     /// A failure while filling the labels is reported instead of stopping the form from opening.
     /// </summary>
-    private void AboutForm_Load(object a, EventArgs e)
+    private void AboutForm_Load(object sender, EventArgs e)
     {
         try
         {
@@ -32,7 +32,7 @@ internal sealed class AboutForm : TooltipForm
         }
     }
 
-    private void websiteLinkLabel_LinkClicked(object a, LinkLabelLinkClickedEventArgs e)
+    private void websiteLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
     {
         try
         {
@@ -60,14 +60,14 @@ internal sealed class AboutForm : TooltipForm
         websiteLinkLabel.Text = StringResolver.ResolveString(-1527232891);
     }
 
-    protected override void Dispose(bool a)
+    protected override void Dispose(bool disposing)
     {
-        if (a && components != null)
+        if (disposing && components != null)
         {
             components.Dispose();
         }
 
-        base.Dispose(a);
+        base.Dispose(disposing);
     }
 
     /// <summary>

@@ -20,7 +20,7 @@ public sealed class ImportForm : TooltipForm
         /// </summary>
         private static event CompletedHandler OnImportCompleted;
 
-        public static void AddCompletedHandler(CompletedHandler da)
+        public static void AddCompletedHandler(CompletedHandler value)
         {
             CompletedHandler handler = OnImportCompleted;
             CompletedHandler prev;
@@ -28,7 +28,7 @@ public sealed class ImportForm : TooltipForm
             do
             {
                 prev = handler;
-                CompletedHandler combined = (CompletedHandler)Delegate.Combine(prev, da);
+                CompletedHandler combined = (CompletedHandler)Delegate.Combine(prev, value);
                 // CompareExchange stores the combined delegate only if the field still holds prev,
                 // and returns what it found; a different result means another thread changed the
                 // event in between, so the loop retries from that newer value.
@@ -36,7 +36,7 @@ public sealed class ImportForm : TooltipForm
             } while (!Object.ReferenceEquals(handler, prev));
         }
 
-        public static void RemoveCompletedHandler(CompletedHandler da)
+        public static void RemoveCompletedHandler(CompletedHandler value)
         {
             CompletedHandler handler = OnImportCompleted;
             CompletedHandler prev;
@@ -47,7 +47,7 @@ public sealed class ImportForm : TooltipForm
                 // Delegate.Remove returns null once the last handler goes, and leaves the list
                 // unchanged if the handler was never added. The swap retries exactly as in
                 // AddCompletedHandler.
-                CompletedHandler removed = (CompletedHandler)Delegate.Remove(prev, da);
+                CompletedHandler removed = (CompletedHandler)Delegate.Remove(prev, value);
                 handler = System.Threading.Interlocked.CompareExchange(ref OnImportCompleted, removed, prev);
             } while (!Object.ReferenceEquals(handler, prev));
         }

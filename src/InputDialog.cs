@@ -48,13 +48,13 @@ public sealed partial class InputDialog : TooltipForm
         currentValue = e;
     }
 
-    protected override void Dispose(bool a)
+    protected override void Dispose(bool disposing)
     {
-        if (a && components != null)
+        if (disposing && components != null)
         {
             components.Dispose();
         }
 
-        base.Dispose(a);
+        base.Dispose(disposing);
     }
 }

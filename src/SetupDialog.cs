@@ -32,18 +32,18 @@ public sealed partial class SetupDialog : TooltipForm
     }
 
     /// <summary>
-    /// a is true from Dispose() and false from the finalizer; components are released only when
-    /// true.
+    /// disposing is true from Dispose() and false from the finalizer; components are released only
+    /// when true.
     /// </summary>
-    protected override void Dispose(bool a)
+    protected override void Dispose(bool disposing)
     {
         // components stays null when the designer created none.
-        if (a && components != null)
+        if (disposing && components != null)
         {
             components.Dispose();
         }
 
         // Base call stays last so the form itself is disposed after its components.
-        base.Dispose(a);
+        base.Dispose(disposing);
     }
 }

@@ -14,13 +14,13 @@ public partial class TooltipForm : BaseForm
         InitializeComponent();
     }
 
-    protected override void Dispose(bool a)
+    protected override void Dispose(bool disposing)
     {
-        if (a && components != null)
+        if (disposing && components != null)
         {
             components.Dispose();
         }
 
-        base.Dispose(a);
+        base.Dispose(disposing);
     }
 }
