@@ -39,11 +39,11 @@ public sealed partial class InputDialog
     /// </summary>
     /// <param name="sender">The object that is passing the event.</param>
     /// <param name="e">The event parameters.</param>
-    private void button1_Click(object sender, EventArgs e)
+    private void buttonOK_Click(object sender, EventArgs e)
     {
         try
         {
-            ErrorReporter.Trace("InputDialog button1_Click");
+            ErrorReporter.Trace("InputDialog buttonOK_Click");
             SaveShortcut();
         }
         catch (Exception ex)
@@ -57,7 +57,7 @@ public sealed partial class InputDialog
     /// </summary>
     /// <param name="sender">The object that is passing the event.</param>
     /// <param name="e">The event parameters.</param>
-    private void button2_Click(object sender, EventArgs e)
+    private void buttonCancel_Click(object sender, EventArgs e)
     {
         try
         {
@@ -74,16 +74,16 @@ public sealed partial class InputDialog
     /// </summary>
     /// <param name="sender">The object that is passing the event.</param>
     /// <param name="e">The event parameters.</param>
-    private void button3_Click(object sender, EventArgs e)
+    private void buttonFile_Click(object sender, EventArgs e)
     {
         try
         {
-            ErrorReporter.Trace("InputDialog button3_Click");
+            ErrorReporter.Trace("InputDialog buttonFile_Click");
             using (OpenFileDialog dialog = new OpenFileDialog())
             {
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    extendedTextBox2.Text = dialog.FileName;
+                    textBoxPath.Text = dialog.FileName;
                 }
             }
         }
@@ -98,16 +98,16 @@ public sealed partial class InputDialog
     /// </summary>
     /// <param name="sender">The object that is passing the event.</param>
     /// <param name="e">The event parameters.</param>
-    private void button4_Click(object sender, EventArgs e)
+    private void buttonFolder_Click(object sender, EventArgs e)
     {
         try
         {
-            ErrorReporter.Trace("InputDialog button4_Click");
+            ErrorReporter.Trace("InputDialog buttonFolder_Click");
             using (FolderBrowserDialog dialog = new FolderBrowserDialog())
             {
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    extendedTextBox2.Text = dialog.SelectedPath;
+                    textBoxPath.Text = dialog.SelectedPath;
                 }
             }
         }
@@ -122,36 +122,36 @@ public sealed partial class InputDialog
     #region Low-Level Methods
 
     /// <summary>
-    /// Lists the user's groups (names shown, entities kept) with currentValue's group selected;
-    /// in edit mode loads the shortcut originalValue, in add mode selects File.
+    /// Lists the user's groups (names shown, entities kept) with groupId's group selected; in edit
+    /// mode loads the shortcut shortcutId, in add mode selects File.
     /// </summary>
     private void SetupForm()
     {
-        comboBox1.DisplayMember = "Name";
+        comboBoxGroup.DisplayMember = "Name";
         foreach (GroupEntity group in GroupManager.Instance.GetGroupListByUserID(SessionContext.GetInstance().GetCurrentUserID()))
         {
-            int index = comboBox1.Items.Add(group);
-            if (group.ID == currentValue)
+            int index = comboBoxGroup.Items.Add(group);
+            if (group.ID == groupId)
             {
-                comboBox1.SelectedIndex = index;
+                comboBoxGroup.SelectedIndex = index;
             }
         }
 
-        radioButton1.Checked = true;
+        radioButtonFile.Checked = true;
         if (mode == OpenMode.Edit)
         {
-            ShortcutEntity shortcut = ShortcutManager.Instance.GetShortcut(originalValue);
+            ShortcutEntity shortcut = ShortcutManager.Instance.GetShortcut(shortcutId);
             if (shortcut != null)
             {
-                extendedTextBox1.Text = shortcut.Name;
-                extendedTextBox2.Text = shortcut.Path;
+                textBoxName.Text = shortcut.Name;
+                textBoxPath.Text = shortcut.Path;
                 if (shortcut.Type == ShortcutEntity.ShortcutType.Folder)
                 {
-                    radioButton2.Checked = true;
+                    radioButtonFolder.Checked = true;
                 }
                 else if (shortcut.Type == ShortcutEntity.ShortcutType.URL)
                 {
-                    radioButton3.Checked = true;
+                    radioButtonURL.Checked = true;
                 }
             }
         }
@@ -164,15 +164,15 @@ public sealed partial class InputDialog
     /// </summary>
     private void SaveShortcut()
     {
-        string groupId = ((GroupEntity)comboBox1.SelectedItem).ID;
+        string selectedGroupId = ((GroupEntity)comboBoxGroup.SelectedItem).ID;
         ValSummary summary;
         if (mode == OpenMode.Edit)
         {
-            summary = ShortcutManager.Instance.CanAdd(groupId, extendedTextBox1.Text, extendedTextBox2.Text, originalValue);
+            summary = ShortcutManager.Instance.CanAdd(selectedGroupId, textBoxName.Text, textBoxPath.Text, shortcutId);
         }
         else
         {
-            summary = ShortcutManager.Instance.CanAdd(groupId, extendedTextBox1.Text, extendedTextBox2.Text);
+            summary = ShortcutManager.Instance.CanAdd(selectedGroupId, textBoxName.Text, textBoxPath.Text);
         }
 
         if (!summary.Valid)
@@ -181,10 +181,10 @@ public sealed partial class InputDialog
             return;
         }
 
-        ShortcutEntity shortcut = (mode == OpenMode.Edit) ? ShortcutManager.Instance.GetShortcut(originalValue) : ShortcutManager.Instance.CreateShortcut();
-        shortcut.GroupID = groupId;
-        shortcut.Name = extendedTextBox1.Text;
-        shortcut.Path = extendedTextBox2.Text;
+        ShortcutEntity shortcut = (mode == OpenMode.Edit) ? ShortcutManager.Instance.GetShortcut(shortcutId) : ShortcutManager.Instance.CreateShortcut();
+        shortcut.GroupID = selectedGroupId;
+        shortcut.Name = textBoxName.Text;
+        shortcut.Path = textBoxPath.Text;
         shortcut.TypeID = ((int)GetSelectedType()).ToString();
 
         // A failed save is traced by the manager; the dialog then stays open.
@@ -199,11 +199,11 @@ public sealed partial class InputDialog
     /// </summary>
     private ShortcutEntity.ShortcutType GetSelectedType()
     {
-        if (radioButton2.Checked)
+        if (radioButtonFolder.Checked)
         {
             return ShortcutEntity.ShortcutType.Folder;
         }
-        if (radioButton3.Checked)
+        if (radioButtonURL.Checked)
         {
             return ShortcutEntity.ShortcutType.URL;
         }

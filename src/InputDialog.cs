@@ -8,44 +8,45 @@ public sealed partial class InputDialog : TooltipForm
     /// Set only by the constructors; it decides whether the dialog adds or edits.
     /// </summary>
     private OpenMode mode;
-    private string currentValue;
-    private string originalValue;
+    private string groupId;
+    private string shortcutId;
     private IContainer components;
-    private Label label1;
-    private Label label2;
-    private Label label3;
-    private Button button1;
-    private Button button2;
-    private ExtendedTextBox extendedTextBox1;
-    private ExtendedTextBox extendedTextBox2;
-    private ComboBox comboBox1;
-    private Button button3;
-    private Button button4;
-    private RadioButton radioButton1;
-    private Label label4;
-    private RadioButton radioButton2;
-    private RadioButton radioButton3;
+    private Label labelName;
+    private Label labelPath;
+    private Label labelGroup;
+    private Button buttonOK;
+    private Button buttonCancel;
+    private ExtendedTextBox textBoxName;
+    private ExtendedTextBox textBoxPath;
+    private ComboBox comboBoxGroup;
+    private Button buttonFile;
+    private Button buttonFolder;
+    private RadioButton radioButtonFile;
+    private Label labelType;
+    private RadioButton radioButtonFolder;
+    private RadioButton radioButtonURL;
 
     /// <summary>
-    /// Add mode: a is the starting value and no original entry exists, so originalValue is empty.
+    /// Add mode: a new shortcut in the group groupId; there is no shortcut to edit, so shortcutId
+    /// is empty.
     /// </summary>
-    public InputDialog(string a)
+    public InputDialog(string groupId)
     {
         InitializeComponent();
         mode = OpenMode.Add;
-        currentValue = a;
-        originalValue = string.Empty;
+        this.groupId = groupId;
+        shortcutId = string.Empty;
     }
 
     /// <summary>
-    /// Edit mode: a is the existing entry, kept as originalValue; e is the value being edited.
+    /// Edit mode: the shortcut shortcutId, which is in the group groupId.
     /// </summary>
-    public InputDialog(string a, string e)
+    public InputDialog(string shortcutId, string groupId)
     {
         InitializeComponent();
         mode = OpenMode.Edit;
-        originalValue = a;
-        currentValue = e;
+        this.shortcutId = shortcutId;
+        this.groupId = groupId;
     }
 
     protected override void Dispose(bool disposing)

@@ -37,8 +37,8 @@ public class ShortcutTests
 
     private static void Set(InputDialog dialog, string name, string path)
     {
-        Ui.Field<TextBox>(dialog, "extendedTextBox1").Text = name;
-        Ui.Field<TextBox>(dialog, "extendedTextBox2").Text = path;
+        Ui.Field<TextBox>(dialog, "textBoxName").Text = name;
+        Ui.Field<TextBox>(dialog, "textBoxPath").Text = path;
     }
 
     [Fact]
@@ -53,16 +53,16 @@ public class ShortcutTests
         {
             Ui.WithDialog<InputDialog>(form, "toolStripMenuItemShortcutAdd", dialog =>
             {
-                Assert.Equal("Work", ((GroupEntity)Ui.Field<ComboBox>(dialog, "comboBox1").SelectedItem).Name);
-                fileByDefault = Ui.Field<RadioButton>(dialog, "radioButton1").Checked;
+                Assert.Equal("Work", ((GroupEntity)Ui.Field<ComboBox>(dialog, "comboBoxGroup").SelectedItem).Name);
+                fileByDefault = Ui.Field<RadioButton>(dialog, "radioButtonFile").Checked;
                 Set(dialog, "Agenda", "");
                 Ui.AnswerMessageBox(DialogResult.OK, text => refusal = text);
-                Ui.Field<Button>(dialog, "button1").PerformClick();
+                Ui.Field<Button>(dialog, "buttonOK").PerformClick();
                 stayedOpen = dialog.Visible && ShortcutManager.Instance.GetShortcutListByGroupID(work.ID).Count == 1;
 
                 Set(dialog, "Agenda", "/tmp");
-                Ui.Field<RadioButton>(dialog, "radioButton2").Checked = true;
-                Ui.Field<Button>(dialog, "button1").PerformClick();
+                Ui.Field<RadioButton>(dialog, "radioButtonFolder").Checked = true;
+                Ui.Field<Button>(dialog, "buttonOK").PerformClick();
             });
 
             Assert.Equal("Please enter the shortcut path.", refusal);
@@ -99,10 +99,10 @@ public class ShortcutTests
             list.Items[0].Selected = true;
             Ui.WithDialog<InputDialog>(form, "toolStripMenuItemShortcutEdit", dialog =>
             {
-                loaded = new[] { Ui.Field<TextBox>(dialog, "extendedTextBox1").Text, Ui.Field<TextBox>(dialog, "extendedTextBox2").Text,
-                    Ui.Field<RadioButton>(dialog, "radioButton3").Checked.ToString(), Ui.Field<ComboBox>(dialog, "comboBox1").Text };
-                Ui.Field<TextBox>(dialog, "extendedTextBox1").Text = "Zeta";
-                Ui.Field<Button>(dialog, "button1").PerformClick();
+                loaded = new[] { Ui.Field<TextBox>(dialog, "textBoxName").Text, Ui.Field<TextBox>(dialog, "textBoxPath").Text,
+                    Ui.Field<RadioButton>(dialog, "radioButtonURL").Checked.ToString(), Ui.Field<ComboBox>(dialog, "comboBoxGroup").Text };
+                Ui.Field<TextBox>(dialog, "textBoxName").Text = "Zeta";
+                Ui.Field<Button>(dialog, "buttonOK").PerformClick();
             });
             Assert.Equal(new[] { "Mail", "http://127.0.0.1/mail", "True", "Home" }, loaded);
             Assert.Equal(new[] { "Wiki", "Zeta" }, StartTests.Rows(list));
@@ -111,8 +111,8 @@ public class ShortcutTests
             list.Items[1].Selected = true;
             Ui.WithDialog<InputDialog>(form, "toolStripMenuItemShortcutEdit", dialog =>
             {
-                Ui.Field<TextBox>(dialog, "extendedTextBox2").Text = "http://127.0.0.1/zeta";
-                Ui.Field<Button>(dialog, "button1").PerformClick();
+                Ui.Field<TextBox>(dialog, "textBoxPath").Text = "http://127.0.0.1/zeta";
+                Ui.Field<Button>(dialog, "buttonOK").PerformClick();
             });
             Assert.Null(refusal);
             Assert.Equal("http://127.0.0.1/zeta", list.Items[1].SubItems[2].Text);
@@ -120,9 +120,9 @@ public class ShortcutTests
             list.Items[1].Selected = true;
             Ui.WithDialog<InputDialog>(form, "toolStripMenuItemShortcutEdit", dialog =>
             {
-                ComboBox groups = Ui.Field<ComboBox>(dialog, "comboBox1");
+                ComboBox groups = Ui.Field<ComboBox>(dialog, "comboBoxGroup");
                 groups.SelectedItem = groups.Items.Cast<GroupEntity>().Single(g => g.ID == work.ID);
-                Ui.Field<Button>(dialog, "button1").PerformClick();
+                Ui.Field<Button>(dialog, "buttonOK").PerformClick();
             });
             Assert.Equal(new[] { "Wiki" }, StartTests.Rows(list));
             Assert.Equal(work.ID, ShortcutManager.Instance.GetShortcut(mail.ID).GroupID);
