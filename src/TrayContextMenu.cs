@@ -151,17 +151,17 @@ public sealed partial class TrayHostForm
         {
             this.Items.Clear();
             this.Items.Add(separatorMenuItem);
-            this.Items.Add(aboutMenuItem);
+            this.Items.Add(mainWindowMenuItem);
             this.Items.Add(exitMenuItem);
         }// End method ClearList.
 
         /// <summary>
         /// The item that opens the main window.
         /// </summary>
-        public ToolStripMenuItem GetAboutInformationMenuItem()
+        public ToolStripMenuItem GetMainWindowMenuItem()
         {
-            return aboutMenuItem;
-        }// End method GetAboutInformationMenuItem.
+            return mainWindowMenuItem;
+        }// End method GetMainWindowMenuItem.
 
         /// <summary>
         /// The Exit item.

@@ -7,7 +7,7 @@ public sealed partial class TrayHostForm : BaseForm
     private System.ComponentModel.IContainer components;
     private System.Windows.Forms.NotifyIcon notifyIcon;
     private TrayContextMenu contextMenuStrip;
-    private MainForm aboutForm;
+    private MainForm mainForm;
 	#endregion Fields
     #region Ctor
     /// <summary>

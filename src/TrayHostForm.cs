@@ -203,7 +203,7 @@ public sealed partial class TrayHostForm : BaseForm
         // initialize.
         notifyIcon.Text = AppInfo.DefaultTitle();
         notifyIcon.ContextMenuStrip = contextMenuStrip;
-        contextMenuStrip.GetAboutInformationMenuItem().Click += AboutInformationMenuItem_Click;
+        contextMenuStrip.GetMainWindowMenuItem().Click += MainWindowMenuItem_Click;
         contextMenuStrip.GetExitMenuItem().Click += ExitMenuItem_Click;
 
         // attach event
@@ -253,10 +253,10 @@ public sealed partial class TrayHostForm : BaseForm
     {
         try
         {
-            if (aboutForm != null)
+            if (mainForm != null)
             {
-                // The main window's modal loop ends with Abort, and ShowAboutForm then closes the program.
-                aboutForm.DialogResult = DialogResult.Abort;
+                // The main window's modal loop ends with Abort, and ShowMainForm then closes the program.
+                mainForm.DialogResult = DialogResult.Abort;
             }
             else
             {
@@ -274,18 +274,18 @@ public sealed partial class TrayHostForm : BaseForm
     /// </summary>
     /// <param name="sender">The object that is passing the event.</param>
     /// <param name="e">The event parameters.</param>
-    void AboutInformationMenuItem_Click(object sender, EventArgs e)
+    void MainWindowMenuItem_Click(object sender, EventArgs e)
     {
         try
         {
-            ErrorReporter.Trace("Entering AboutInformationMenuItem_Click");
-            ShowAboutForm();
+            ErrorReporter.Trace("Entering MainWindowMenuItem_Click");
+            ShowMainForm();
         }
         catch (Exception ex)
         {
             ErrorReporter.Trace(ex);
         }
-    }// End AboutInformationMenuItem_Click
+    }// End MainWindowMenuItem_Click
 
     /// <summary>
     /// Close application.
@@ -296,31 +296,31 @@ public sealed partial class TrayHostForm : BaseForm
     }// End CloseApplication.
 
     /// <summary>
-    /// Show About form.
+    /// Show the main window.
     /// </summary>
-    private void ShowAboutForm()
+    private void ShowMainForm()
     {
-        if (aboutForm == null)
+        if (mainForm == null)
         {
-            aboutForm = new MainForm();
+            mainForm = new MainForm();
             // File > Exit in the main window closes it with Abort; the program ends here, once
             // its modal loop is over.
-            if (aboutForm.ShowDialog() == DialogResult.Abort)
+            if (mainForm.ShowDialog() == DialogResult.Abort)
             {
                 CloseApplication();
             }
-            aboutForm.Dispose();
-            aboutForm = null;
+            mainForm.Dispose();
+            mainForm = null;
         }
         else
         {
-            if (aboutForm.WindowState == FormWindowState.Minimized)
+            if (mainForm.WindowState == FormWindowState.Minimized)
             {
-                aboutForm.WindowState = FormWindowState.Normal;
+                mainForm.WindowState = FormWindowState.Normal;
             }
-            aboutForm.Focus();
+            mainForm.Focus();
         }
-    }// End method ShowAboutForm.
+    }// End method ShowMainForm.
 
     #endregion Methods
     #region Context Menu
@@ -331,7 +331,7 @@ public sealed partial class TrayHostForm : BaseForm
     {
         #region Fields
         private ToolStripMenuItem exitMenuItem;
-        private ToolStripMenuItem aboutMenuItem;
+        private ToolStripMenuItem mainWindowMenuItem;
         #endregion Fields
 
         #region Ctor
@@ -341,8 +341,8 @@ public sealed partial class TrayHostForm : BaseForm
         /// </summary>
         public TrayContextMenu()
         {
-            // about.
-            aboutMenuItem = new ToolStripMenuItem(StringResolver.ResolveString(-1527220639));
+            // main window.
+            mainWindowMenuItem = new ToolStripMenuItem(StringResolver.ResolveString(-1527220639));
             string exitText = "Ex&it";
 
             ProductDetails productDetails = LicenseHost.GetInstance().GetCurrentDetails();

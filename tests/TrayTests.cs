@@ -67,7 +67,7 @@ public class TrayTests
     {
         int count = menu.Items.Count;
         Assert.IsType<ToolStripSeparator>(menu.Items[count - 3]);
-        Assert.Same(menu.GetAboutInformationMenuItem(), menu.Items[count - 2]);
+        Assert.Same(menu.GetMainWindowMenuItem(), menu.Items[count - 2]);
         Assert.Same(menu.GetExitMenuItem(), menu.Items[count - 1]);
     }
 
@@ -189,14 +189,14 @@ public class TrayTests
             Ui.When(() => Ui.Field<TrayHostForm.TrayContextMenu>(form, "contextMenuStrip") != null, () =>
             {
                 TrayHostForm.TrayContextMenu menu = Ui.Field<TrayHostForm.TrayContextMenu>(form, "contextMenuStrip");
-                ToolStripMenuItem about = menu.GetAboutInformationMenuItem();
+                ToolStripMenuItem mainWindowItem = menu.GetMainWindowMenuItem();
                 Ui.When(() => Ui.Open<MainForm>() != null, () =>
                 {
-                    about.PerformClick();
+                    mainWindowItem.PerformClick();
                     mainForms = Application.OpenForms.OfType<MainForm>().Count();
                     (trayExit ? menu.GetExitMenuItem() : Ui.Field<ToolStripMenuItem>(Ui.Open<MainForm>(), "toolStripMenuItemApplicationExit")).PerformClick();
                 });
-                about.PerformClick();
+                mainWindowItem.PerformClick();
             });
             Application.Run(form);
             Assert.Equal(1, mainForms);
