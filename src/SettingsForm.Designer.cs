@@ -14,8 +14,8 @@ public sealed partial class SettingsForm : TooltipForm
     private System.Windows.Forms.TextBox textBoxProxyUserPassword;
     private System.Windows.Forms.TextBox textBoxProxyUsername;
     private System.Windows.Forms.CheckBox checkBoxProxyDefaultCredentials;
-    private System.Windows.Forms.Label labelProxyServerRequired;
     private System.Windows.Forms.Label labelProxyServer;
+    private System.Windows.Forms.Label labelProxyPort;
     private System.Windows.Forms.TextBox textBoxProxyPort;
     private System.Windows.Forms.TextBox textBoxProxyServer;
     private System.Windows.Forms.Label labelProxyPassword;
@@ -62,8 +62,8 @@ public sealed partial class SettingsForm : TooltipForm
         this.textBoxProxyUserPassword = new System.Windows.Forms.TextBox();
         this.textBoxProxyUsername = new System.Windows.Forms.TextBox();
         this.checkBoxProxyDefaultCredentials = new System.Windows.Forms.CheckBox();
-        this.labelProxyServerRequired = new System.Windows.Forms.Label();
         this.labelProxyServer = new System.Windows.Forms.Label();
+        this.labelProxyPort = new System.Windows.Forms.Label();
         this.textBoxProxyPort = new System.Windows.Forms.TextBox();
         this.textBoxProxyServer = new System.Windows.Forms.TextBox();
         this.tabControlSettings.SuspendLayout();
@@ -129,8 +129,8 @@ public sealed partial class SettingsForm : TooltipForm
         this.tabPageProxy.Controls.Add(this.textBoxProxyUserPassword);
         this.tabPageProxy.Controls.Add(this.textBoxProxyUsername);
         this.tabPageProxy.Controls.Add(this.checkBoxProxyDefaultCredentials);
-        this.tabPageProxy.Controls.Add(this.labelProxyServerRequired);
         this.tabPageProxy.Controls.Add(this.labelProxyServer);
+        this.tabPageProxy.Controls.Add(this.labelProxyPort);
         this.tabPageProxy.Controls.Add(this.textBoxProxyPort);
         this.tabPageProxy.Controls.Add(this.textBoxProxyServer);
         this.tabPageProxy.Location = new System.Drawing.Point(4, 22);
@@ -185,23 +185,23 @@ public sealed partial class SettingsForm : TooltipForm
         this.checkBoxProxyDefaultCredentials.UseVisualStyleBackColor = true;
         this.checkBoxProxyDefaultCredentials.CheckedChanged += new System.EventHandler(this.checkBoxUseDefaultCredentials_CheckedChanged);
         // 
-        // labelProxyServerRequired
-        // 
-        this.labelProxyServerRequired.AutoSize = true;
-        this.labelProxyServerRequired.Location = new System.Drawing.Point(20, 20);
-        this.labelProxyServerRequired.Name = "labelProxyServerRequired";
-        this.labelProxyServerRequired.Size = new System.Drawing.Size(29, 13);
-        this.labelProxyServerRequired.TabIndex = 3;
-        this.labelProxyServerRequired.Text = "Server";
-        // 
         // labelProxyServer
         // 
         this.labelProxyServer.AutoSize = true;
-        this.labelProxyServer.Location = new System.Drawing.Point(20, 47);
+        this.labelProxyServer.Location = new System.Drawing.Point(20, 20);
         this.labelProxyServer.Name = "labelProxyServer";
-        this.labelProxyServer.Size = new System.Drawing.Size(26, 13);
-        this.labelProxyServer.TabIndex = 2;
-        this.labelProxyServer.Text = "Port*";
+        this.labelProxyServer.Size = new System.Drawing.Size(29, 13);
+        this.labelProxyServer.TabIndex = 3;
+        this.labelProxyServer.Text = "Server";
+        // 
+        // labelProxyPort
+        // 
+        this.labelProxyPort.AutoSize = true;
+        this.labelProxyPort.Location = new System.Drawing.Point(20, 47);
+        this.labelProxyPort.Name = "labelProxyPort";
+        this.labelProxyPort.Size = new System.Drawing.Size(26, 13);
+        this.labelProxyPort.TabIndex = 2;
+        this.labelProxyPort.Text = "Port*";
         // 
         // textBoxProxyPort
         // 
