@@ -41,7 +41,7 @@ public sealed partial class UpdateForm : TooltipForm
     {
         try
         {
-            OnFormClosing(e);
+            OnClosingForm(e);
         }
         catch (Exception ex)
         {
@@ -75,7 +75,7 @@ public sealed partial class UpdateForm : TooltipForm
 		try
 		{
             ErrorReporter.Trace("buttonUpdate_Click");
-            Update();
+            PerformUpdate();
 
 		}
 		catch (Exception ex)
@@ -153,7 +153,7 @@ public sealed partial class UpdateForm : TooltipForm
     /// Handle form closing.
     /// </summary>
     /// <param name="e">The event parameters.</param>
-    private void OnFormClosing(FormClosingEventArgs e)
+    private void OnClosingForm(FormClosingEventArgs e)
     {
         if (backgroundWorker1.IsBusy)
         {
@@ -168,7 +168,7 @@ public sealed partial class UpdateForm : TooltipForm
                 e.Cancel = true;
             }
         }
-    }// End OnFormClosing method
+    }// End OnClosingForm method
 
     /// <summary>
     /// Invoke update process.
@@ -179,7 +179,7 @@ public sealed partial class UpdateForm : TooltipForm
         {
             if (progressBarUpdate.InvokeRequired)
             {
-                progressBarUpdate.Invoke(new MethodInvoker(ImportInvokeRequired));
+                progressBarUpdate.Invoke(new MethodInvoker(StartProgressMarquee));
             }
 
             ExternalService proxy = ServiceClientFactory.CreateServiceClient();
@@ -228,7 +228,7 @@ public sealed partial class UpdateForm : TooltipForm
     /// <summary>
     /// Perform update.
     /// </summary>
-    private void Update()
+    private void PerformUpdate()
     {
         if (backgroundWorker1.IsBusy == false)
         {
@@ -242,7 +242,7 @@ public sealed partial class UpdateForm : TooltipForm
             string message = "It is in the process of finding updates.";
             MessageBox.Show(message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
-    }//End method Update
+    }//End method PerformUpdate
     /// <summary>
     /// Get thread processing status.
     /// </summary>
@@ -252,12 +252,12 @@ public sealed partial class UpdateForm : TooltipForm
         buttonUpdate.Enabled = !threadStatus;
     }// End method ControlStatus
     /// <summary>
-    /// Handeles invoking 
+    /// Shows the progress bar as a marquee while the check runs.
     /// </summary>
-    private void ImportInvokeRequired()
+    private void StartProgressMarquee()
     {
         progressBarUpdate.Style = ProgressBarStyle.Marquee;
-    }// End method ImportInvokeRequired        
+    }// End method StartProgressMarquee        
     /// <summary>
     /// Action on thread completed.
     /// </summary>
