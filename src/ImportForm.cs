@@ -92,7 +92,7 @@ public sealed class ImportForm : TooltipForm
     #endregion
 
     #region Private Event Trappings
-        private void OpenShortcutSetDialog_Load(object sender, EventArgs e)
+        private void ImportForm_Load(object sender, EventArgs e)
         {
             try
             {
@@ -104,7 +104,7 @@ public sealed class ImportForm : TooltipForm
                 ErrorReporter.Trace(ex);
             }
         }
-        private void OpenShortcutSetDialog_FormClosing(object sender, FormClosingEventArgs e)
+        private void ImportForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             try
             {
@@ -115,7 +115,7 @@ public sealed class ImportForm : TooltipForm
                 ErrorReporter.Trace(ex);
             }
         }
-        private void OpenShortcutSetDialog_FormClosed(object sender, FormClosedEventArgs e)
+        private void ImportForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             try
             {
@@ -519,7 +519,7 @@ public sealed class ImportForm : TooltipForm
         {
             // The decimal division avoids integer division, which would give 0 until the last
             // group. For 2 of 3 groups this is 66.66, truncated to 66.
-            decimal percent = ((decimal)loop / (decimal)max) * 100;
+            decimal percent = ((decimal)loop / max) * 100;
             int percentInt = (int)percent;
 
             // The bar's maximum is the group count, and each call moves it one step from the
@@ -715,9 +715,9 @@ public sealed class ImportForm : TooltipForm
             this.Controls.Add(this.fileLocationTextBox);
             this.Name = "ImportForm";
             this.Text = "Import Shortcut Group";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OpenShortcutSetDialog_FormClosing);
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.OpenShortcutSetDialog_FormClosed);
-            this.Load += new System.EventHandler(this.OpenShortcutSetDialog_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ImportForm_FormClosing);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.ImportForm_FormClosed);
+            this.Load += new System.EventHandler(this.ImportForm_Load);
             this.statusStrip.ResumeLayout(false);
             this.statusStrip.PerformLayout();
             this.ResumeLayout(false);

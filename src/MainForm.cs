@@ -552,11 +552,11 @@ public sealed class MainForm : BaseForm
         }
     }
 
-    void ApplicationHelper_Action(Object sender, CompletionEventArgs e)
+    void ImportForm_Completed(Object sender, CompletionEventArgs e)
     {
         try
         {
-            ErrorReporter.Trace("ApplicationHelper_Action");
+            ErrorReporter.Trace("ImportForm_Completed");
          
             List<GroupEntity> groupList = e.GetGroupList();
             List<ShortcutEntity> shortcutList = e.GetShortcutList();
@@ -671,7 +671,7 @@ public sealed class MainForm : BaseForm
         GroupManager.Instance.Action += new GroupManager.ActionHandler(this.GroupManager_Action);
         ShortcutManager.Instance.Action += new ShortcutManager.ActionHandler(this.ShortcutManager_Action);
 
-        ImportForm.AddCompletedHandler(new ImportForm.CompletedHandler(this.ApplicationHelper_Action));
+        ImportForm.AddCompletedHandler(new ImportForm.CompletedHandler(this.ImportForm_Completed));
     }
 
     void ClearGroupShortcut()
