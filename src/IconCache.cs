@@ -75,8 +75,7 @@ public sealed class IconCache
     /// </summary>
     public static string GetGroupKey(GroupEntity group)
     {
-        string key = group.ColourCode;
-        return key;
+        return group.ColourCode;
     }
     public static string GetShortcutKey(ShortcutEntity shortcut)
     {

@@ -973,11 +973,10 @@ public sealed class MainForm : BaseForm
                 foreach (ListViewItem item in items)
                 {
                     String shortcutId = item.Tag.ToString();
-                    ShortcutEntity tempShortcut = ShortcutManager.Instance.GetShortcut(shortcutId);
-                    if (tempShortcut != null)
+                    ShortcutEntity shortcut = ShortcutManager.Instance.GetShortcut(shortcutId);
+                    if (shortcut != null)
                     {
                         // Remove selected shortcut.
-                        ShortcutEntity shortcut = ShortcutManager.Instance.GetShortcut(shortcutId);
                         shortcut.Delete();
 
                         // Apply the changes.
@@ -1100,17 +1099,13 @@ public sealed class MainForm : BaseForm
             // the nodes it actually created.
             if (treeView.Nodes.ContainsKey(key) == false)
             {
-                TreeNode node = null;
-
                 // The group image must be registered before GetGroupKey, so that the node's
                 // ImageKey names an image that exists in the shared list.
                 IconCache.AddGroupImage(group);
 
-                node = treeView.Nodes.Add(key, group.Name);
-                node.ImageKey = IconCache.GetGroupKey(group);
-                node.Tag = group.ID;
-
-                groupNode = node;
+                groupNode = treeView.Nodes.Add(key, group.Name);
+                groupNode.ImageKey = IconCache.GetGroupKey(group);
+                groupNode.Tag = group.ID;
             }
         }
 
@@ -1119,8 +1114,6 @@ public sealed class MainForm : BaseForm
 
     TreeNode UpdateGroup(TreeNode treeNode, GroupEntity group)
     {
-        TreeNode groupNode = null;
-
         if ((treeNode != null) && (group != null))
         {
             IconCache.AddGroupImage(group);
@@ -1131,9 +1124,7 @@ public sealed class MainForm : BaseForm
         }
 
         // The node is returned even when group is null, in which case it is left unchanged.
-        groupNode = treeNode;
-
-        return groupNode;
+        return treeNode;
     }
 
     void RemoveGroup(TreeNode node)
@@ -1193,8 +1184,6 @@ public sealed class MainForm : BaseForm
 
     ListViewItem UpdateGroupShortcut(ListViewItem listViewItem, ShortcutEntity shortcut)
     {
-        ListViewItem groupShortcut = null;
-
         if ((listViewItem != null) && (shortcut != null))
         {
             IconCache.AddShortcutImage(shortcut);
@@ -1206,9 +1195,7 @@ public sealed class MainForm : BaseForm
             listViewItem.ImageKey = IconCache.GetShortcutKey(shortcut);
         }
 
-        groupShortcut = listViewItem;
-
-        return groupShortcut;
+        return listViewItem;
     }
 
     void RemoveGroupShortcut(ListViewItem item)

@@ -50,8 +50,7 @@ public sealed class ServiceClientFactory
 	/// <returns>Retunrs username.</returns>
 	public static string GetUserName()
 	{			
-		string username = "YOUR_SERVICE_USERNAME";
-		return username;
+		return "YOUR_SERVICE_USERNAME";
 	}// End GetUserName.
 	#endregion GetUserName
 	#region GetPassword
@@ -61,8 +60,7 @@ public sealed class ServiceClientFactory
 	/// <returns>Retunrs Password.</returns>
 	public static string GetPassword()
 	{			
-		string password = "YOUR_SERVICE_PASSWORD";
-		return password;
+		return "YOUR_SERVICE_PASSWORD";
 	}// End GetPassword.
 	#endregion GetPassword
 	#region GetExpectedResponseId
@@ -72,8 +70,7 @@ public sealed class ServiceClientFactory
 	/// <returns>Returns the response ID.</returns>
 	public static string GetExpectedResponseId()
 	{
-		string responseID = "YOUR_RESPONSE_ID";
-		return responseID;
+		return "YOUR_RESPONSE_ID";
 	}// End GetExpectedResponseId.
 	#endregion GetExpectedResponseId
 }// End Class.
