@@ -7,8 +7,8 @@ using ShortcutOrganiser.Layer.Business.BusinessObjects;
 using Xunit;
 
 /// <summary>
-/// Jobs 9-11 and the list half of job 5: shortcuts added, edited, moved and removed from the main
-/// window through InputDialog, as the tray shows the window.
+/// Shortcuts added, edited, moved and removed from the main window through InputDialog, and the
+/// selected group's list, as the tray shows the window.
 /// </summary>
 public class ShortcutTests
 {
