@@ -113,15 +113,15 @@ public sealed class IconCache
         Pen pen = new Pen(Color.Black, 1f);
 
         // DrawRectangle covers Width + 1 pixels, so the border is one pixel smaller than the bitmap.
-        Rectangle rectangle = new Rectangle(0, 0, width - 1, height - 1);
-        iconGraphic.DrawRectangle(pen, rectangle);
+        Rectangle borderRectangle = new Rectangle(0, 0, width - 1, height - 1);
+        iconGraphic.DrawRectangle(pen, borderRectangle);
 
-        Rectangle rectangle2 = new Rectangle(1, 1, rectangle.Width - 1, rectangle.Height - 1);
+        Rectangle fillRectangle = new Rectangle(1, 1, borderRectangle.Width - 1, borderRectangle.Height - 1);
         Color color = ColorConvertorUtil.HexStringToColor(colourCode);
         // Shades from the group colour at the top-left to white at the bottom-right, inside the
         // one-pixel border.
-        LinearGradientBrush brush = new LinearGradientBrush(rectangle2, color, Color.White, LinearGradientMode.ForwardDiagonal);
-        iconGraphic.FillRectangle(brush, rectangle2);
+        LinearGradientBrush brush = new LinearGradientBrush(fillRectangle, color, Color.White, LinearGradientMode.ForwardDiagonal);
+        iconGraphic.FillRectangle(brush, fillRectangle);
         brush.Dispose();
         pen.Dispose();
         iconGraphic.Dispose();

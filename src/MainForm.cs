@@ -23,9 +23,9 @@ public sealed class MainForm : BaseForm
 {
     #region Private Fields
 
-    // The group name column.
+    // The shortcut name column.
 
-    private ColumnHeader columnHeaderGroupName;
+    private ColumnHeader columnHeaderShortcutName;
 
     #endregion
 
@@ -502,11 +502,11 @@ public sealed class MainForm : BaseForm
                         if (group.ID == shortcut.GroupID)
                         {
                             this.AddGroupShortcut(this.listViewShortcut, shortcut);
-                            // The sort uses columnHeaderGroupName.Index, which is the column
+                            // The sort uses columnHeaderShortcutName.Index, which is the column
                             // holding shortcut.Name (index 1). The field is assigned only in
                             // LoadRefreshData, so shortcut events must not arrive before the form
                             // has loaded.
-                            this.listViewShortcut.SortColumn(this.columnHeaderGroupName.Index, SortOrder.Ascending);
+                            this.listViewShortcut.SortColumn(this.columnHeaderShortcutName.Index, SortOrder.Ascending);
                         }
                     }
                     else if (e.Action == BaseEventArgs.ActionType.Update)
@@ -524,7 +524,7 @@ public sealed class MainForm : BaseForm
                                 // Update the group shortcut.
                                 this.UpdateGroupShortcut(item, shortcut);
                                 // Re-sorted because the shortcut's name may have changed.
-                                this.listViewShortcut.SortColumn(this.columnHeaderGroupName.Index, SortOrder.Ascending);
+                                this.listViewShortcut.SortColumn(this.columnHeaderShortcutName.Index, SortOrder.Ascending);
                             }
                             else
                             {
@@ -646,21 +646,21 @@ public sealed class MainForm : BaseForm
         columnHeaderSelected.Text = String.Empty;
         columnHeaderSelected.Width = 25;
 
-        this.columnHeaderGroupName = new ColumnHeader();
-        this.columnHeaderGroupName.Text = StringResolver.ResolveString(-1527234222);
-        this.columnHeaderGroupName.Width = 130;
+        this.columnHeaderShortcutName = new ColumnHeader();
+        this.columnHeaderShortcutName.Text = StringResolver.ResolveString(-1527234222);
+        this.columnHeaderShortcutName.Width = 130;
 
         ColumnHeader columnHeaderShortcutPath = new ColumnHeader();
         columnHeaderShortcutPath.Text = StringResolver.ResolveString(-1527234192);
         // The path column takes the width left after the two fixed columns, worked out once at
         // load. With the designer width of 511, that is 511 - (25 + 130) = 356 pixels.
-        columnHeaderShortcutPath.Width = this.listViewShortcut.Width - (columnHeaderSelected.Width + this.columnHeaderGroupName.Width);
+        columnHeaderShortcutPath.Width = this.listViewShortcut.Width - (columnHeaderSelected.Width + this.columnHeaderShortcutName.Width);
 
         // The columns must be added in this order. AddGroupShortcut builds rows as { empty, Name,
         // Path }, and UpdateGroupShortcut writes SubItems[1] and SubItems[2], so reordering these
         // would put names and paths under the wrong headers.
         this.listViewShortcut.Columns.Add(columnHeaderSelected);
-        this.listViewShortcut.Columns.Add(this.columnHeaderGroupName);
+        this.listViewShortcut.Columns.Add(this.columnHeaderShortcutName);
         this.listViewShortcut.Columns.Add(columnHeaderShortcutPath);
 
         // Assign image list to the treeview and listview controls.
@@ -816,7 +816,7 @@ public sealed class MainForm : BaseForm
                 this.LoadShortcut(this.listViewShortcut, group.ShortcutList);
 
                 // Sort it.
-                this.listViewShortcut.SortColumn(this.columnHeaderGroupName.Index, SortOrder.Ascending);
+                this.listViewShortcut.SortColumn(this.columnHeaderShortcutName.Index, SortOrder.Ascending);
             }
 
             // The selected node is given the same image as its normal state, so it keeps its group
@@ -894,8 +894,8 @@ public sealed class MainForm : BaseForm
                     group.Delete();
 
                     // Apply the changes.
-                    bool flag = GroupManager.Instance.ProcessChanges(group, true);
-                    if (flag)
+                    bool saved = GroupManager.Instance.ProcessChanges(group, true);
+                    if (saved)
                     {
                         MessageBox.Show(
                             StringResolver.ResolveString(-1527224947),
@@ -963,10 +963,10 @@ public sealed class MainForm : BaseForm
             // Remove the shortcut(s).
             if (dialogResult == DialogResult.Yes)
             {
-                // flag starts false, so if none of the selected rows resolves to a shortcut, the
+                // saved starts false, so if none of the selected rows resolves to a shortcut, the
                 // error message is shown. The loop stops at the first failed ProcessChanges, and
                 // shortcuts already removed stay removed.
-                bool flag = false;
+                bool saved = false;
 
                 // Rows are not removed here. They leave the list through ShortcutManager_Action
                 // when the manager raises its Remove action.
@@ -980,8 +980,8 @@ public sealed class MainForm : BaseForm
                         shortcut.Delete();
 
                         // Apply the changes.
-                        flag = ShortcutManager.Instance.ProcessChanges(shortcut, true);
-                        if (flag == false)
+                        saved = ShortcutManager.Instance.ProcessChanges(shortcut, true);
+                        if (saved == false)
                         {
                             // Terminate the process.
                             break;
@@ -989,7 +989,7 @@ public sealed class MainForm : BaseForm
                     }
                 }
 
-                if (flag)
+                if (saved)
                 {
                     MessageBox.Show(
                         StringResolver.ResolveString(-1527225628),
