@@ -14,7 +14,7 @@ public static class ImageResources
     public static Bitmap GetBlankImage() { return Blank(); }
     public static Bitmap GetURLImage() { return Blank(); }
     public static Bitmap GetFolderImage() { return Blank(); }
-    public static Bitmap GetExitImageList() { return Blank(); }
+    public static Bitmap GetExitImage() { return Blank(); }
     public static Bitmap GetLogo() { return Blank(); }
     public static Bitmap GetGroupAddImage() { return Blank(); }
     public static Bitmap GetGroupEditImage() { return Blank(); }

@@ -351,7 +351,7 @@ public sealed partial class TrayHostForm : BaseForm
                 exitText += StringResolver.ResolveString(-1527220667);
             }
             exitMenuItem = new ToolStripMenuItem(exitText);
-            exitMenuItem.Image = ImageResources.GetExitImageList();
+            exitMenuItem.Image = ImageResources.GetExitImage();
 
         }// End Ctor
         #endregion Ctor
