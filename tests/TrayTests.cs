@@ -139,7 +139,7 @@ public class TrayTests
             docs.GroupID = imported.ID;
             docs.Name = "Docs";
             docs.Path = "/usr/share/doc";
-            docs.TypeID = "2";
+            docs.TypeID = ((int)ShortcutEntity.ShortcutType.Folder).ToString();
             Assert.True(ShortcutManager.Instance.ProcessChanges(docs, false));
             menu.AddGroup(new List<GroupEntity> { imported, archive });
             Assert.Equal(new[] { "Imported", "Zoo" }, Texts(menu.Items).Take(2));
