@@ -31,7 +31,7 @@ public sealed partial class LicenseHost
         return GetSetting("AutoSynchronize") == bool.TrueString;
     }
 
-    public static void IsAutoSynchronize(bool value)
+    public static void SetAutoSynchronize(bool value)
     {
         SetSetting("AutoSynchronize", value.ToString());
     }

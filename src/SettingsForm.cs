@@ -114,7 +114,7 @@ public sealed partial class SettingsForm : TooltipForm
 	/// </summary>
 	private void SaveSettings()
 	{
-		LicenseHost.IsAutoSynchronize(checkBoxAutoSynchronize.Checked);
+		LicenseHost.SetAutoSynchronize(checkBoxAutoSynchronize.Checked);
 		bool isOK = false;
 		int check;
 		if (textBoxProxyPort.Text != string.Empty)
