@@ -8,7 +8,7 @@ public sealed partial class UpdateForm : TooltipForm
     private System.Windows.Forms.Label labelStatus;
     private System.Windows.Forms.Button buttonCancel;
     private System.Windows.Forms.Button buttonUpdate;
-    private System.ComponentModel.BackgroundWorker backgroundWorker1;
+    private System.ComponentModel.BackgroundWorker backgroundWorker;
     private System.Windows.Forms.Label labelMessage;
     private System.Windows.Forms.ProgressBar progressBarUpdate;
     #endregion Fields
@@ -42,7 +42,7 @@ public sealed partial class UpdateForm : TooltipForm
         this.labelStatus = new System.Windows.Forms.Label();
         this.buttonCancel = new System.Windows.Forms.Button();
         this.buttonUpdate = new System.Windows.Forms.Button();
-        this.backgroundWorker1 = new System.ComponentModel.BackgroundWorker();
+        this.backgroundWorker = new System.ComponentModel.BackgroundWorker();
         this.labelMessage = new System.Windows.Forms.Label();
         this.progressBarUpdate = new System.Windows.Forms.ProgressBar();
         this.SuspendLayout();
@@ -76,12 +76,12 @@ public sealed partial class UpdateForm : TooltipForm
         this.buttonUpdate.UseVisualStyleBackColor = true;
         this.buttonUpdate.Click += new System.EventHandler(this.buttonUpdate_Click);
         // 
-        // backgroundWorker1
+        // backgroundWorker
         // 
-        this.backgroundWorker1.WorkerReportsProgress = true;
-        this.backgroundWorker1.WorkerSupportsCancellation = true;
-        this.backgroundWorker1.DoWork += new System.ComponentModel.DoWorkEventHandler(this.BackgroundWorker1_DoWork);
-        this.backgroundWorker1.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.BackgroundWorker1_RunWorkerCompleted);
+        this.backgroundWorker.WorkerReportsProgress = true;
+        this.backgroundWorker.WorkerSupportsCancellation = true;
+        this.backgroundWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.BackgroundWorker_DoWork);
+        this.backgroundWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.BackgroundWorker_RunWorkerCompleted);
         // 
         // labelMessage
         // 

@@ -101,11 +101,11 @@ public sealed partial class UpdateForm : TooltipForm
 	}// End. Button  click method.
 
     /// <summary>
-    /// Handles backgroundWorker1_DoWork
+    /// Handles backgroundWorker_DoWork
     /// </summary>
     /// <param name="sender">The object that is passing the event.</param>
     /// <param name="e">The event parameters.</param>
-    private void BackgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
+    private void BackgroundWorker_DoWork(object sender, DoWorkEventArgs e)
     {
         try
         {
@@ -118,11 +118,11 @@ public sealed partial class UpdateForm : TooltipForm
     }// End. DoWork method.
 
     /// <summary>
-    /// Handles backgroundWorker1_RunWorkerCompleted
+    /// Handles backgroundWorker_RunWorkerCompleted
     /// </summary>
     /// <param name="sender">The object that is passing the event.</param>
     /// <param name="e">The event parameters.</param>
-    private void BackgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+    private void BackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
         try
         {
@@ -155,13 +155,13 @@ public sealed partial class UpdateForm : TooltipForm
     /// <param name="e">The event parameters.</param>
     private void OnClosingForm(FormClosingEventArgs e)
     {
-        if (backgroundWorker1.IsBusy)
+        if (backgroundWorker.IsBusy)
         {
             DialogResult result = MessageBox.Show(StringResolver.ResolveString(-1527232412), Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (result == DialogResult.Yes)
             {
                 WorkerDone = UpdateState.Aborted;
-                backgroundWorker1.CancelAsync();
+                backgroundWorker.CancelAsync();
             }
             else
             {
@@ -230,11 +230,11 @@ public sealed partial class UpdateForm : TooltipForm
     /// </summary>
     private void PerformUpdate()
     {
-        if (backgroundWorker1.IsBusy == false)
+        if (backgroundWorker.IsBusy == false)
         {
             // perform new update operation.
             SetupForm();
-            backgroundWorker1.RunWorkerAsync();
+            backgroundWorker.RunWorkerAsync();
             ControlStatus();
         }
         else
@@ -248,7 +248,7 @@ public sealed partial class UpdateForm : TooltipForm
     /// </summary>
     private void ControlStatus()
     {
-        bool threadStatus = backgroundWorker1.IsBusy;
+        bool threadStatus = backgroundWorker.IsBusy;
         buttonUpdate.Enabled = !threadStatus;
     }// End method ControlStatus
     /// <summary>
